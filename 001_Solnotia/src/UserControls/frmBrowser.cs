@@ -1,0 +1,14 @@
+using CefSharp;
+using CefSharp.Handler;
+using CefSharp.WinForms;
+using System.Windows.Forms;
+
+namespace Solnotia.UserControls
+{
+    /// <summary>
+    /// A plain Form subclass with no members of its own.
+    /// </summary>
+    public class frmBrowser : Form
+    {
+    }
+}

@@ -1,0 +1,12 @@
+#nullable disable
+using System.Windows.Forms;
+
+namespace Solnotia.UserControls
+{
+    /// <summary>
+    /// A plain Form subclass with no members of its own.
+    /// </summary>
+    public class frmReport : Form
+    {
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Kavenegar;
+
+
+namespace Solnotia.UserControls
+{
+   public partial class FormSendAzView : Form
+    {
+
+        private string convert_JsonREsult(object data)
+        {
+            string txt_result_azView = "";
+            string txt_result = "";
+            // A null reply yields an empty string, with no status line at all.
+            if (data != null)
+            {
+
+                txt_result_azView = data.ToString();
+
+                dynamic dynObj = JsonConvert.DeserializeObject(txt_result_azView);
+
+                var confirmationReferenceId = dynObj.confirmationReferenceId;
+                var success = dynObj.success;
+                var warning = dynObj.warning;
+                var errors = dynObj.error;
+
+                // Shown as successful only when the field compares equal to "true"; anything else,
+                // including a missing field (null), reads as failed.
+                txt_result += " وضعیت ارسال:" + ((success == "true") ? "موفق" : "ناموفق");
+
+                txt_result += string.Format(" confirmationReferenceId:{0}",confirmationReferenceId);
+
+                // Errors come from the "error" property; when it is absent the whole section is
+                // left out.
+                if (errors != null)
+                {
+                    txt_result += "\n\n ارسال شامل خطا های زیر میباشد : \n";
+                    foreach (var item in errors)
+                    {
+                        // Each item goes through JSON and back so its code and message can be read
+                        // dynamically; a missing one adds empty text.
+                        var item_json = JsonConvert.SerializeObject(item);
+                        var product = JsonConvert.DeserializeObject(item_json);
+                        txt_result = txt_result + " کد خطا :" + (string)product.code + "   متن خطا :" + (string)product.message + "   \n";
+                    }
+                }
+
+                if (warning != null)
+                {
+                    txt_result += "\n\n ارسال شامل هشدار های زیر میباشد : \n";
+                    foreach (var item in warning)
+                    {
+                        var item_json = JsonConvert.SerializeObject(item);
+                        var product = JsonConvert.DeserializeObject(item_json);
+                        txt_result = txt_result + " کد هشدار :" + (string)product.code + "   متن هشدار :" + (string)product.message + "   \n";
+                    }
+                }
+            }
+            return txt_result;
+        }
+
+        private void tsmSave_Click(object sender, EventArgs e)
+        {
+            // Save and delete use the same key, so a reset clears exactly the layout saved here.
+            MyGeneralClass.SaveDTGV(dataGridView1, "ListView_Body");
+        }
+
+        private void tsmDelete_Click(object sender, EventArgs e)
+        {
+            MyGeneralClass.DeleteDTGV(dataGridView1, "ListView_Body");
+        }
+
+        private void txttinb_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void txttinb_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+
+        }
+
+        private void txttinb_MouseDown(object sender, MouseEventArgs e)
+        {
+
+        }
+
+        private void groupBox3_Enter_1(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+
+    }
+}

@@ -1,0 +1,605 @@
+using Common;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using System.Globalization;
+using System.Linq;
+
+using TaxCollectData.Library.Business;
+using TaxCollectData.Library.Dto.Content;
+using TaxCollectData.Library.Dto.Transfer;
+using TaxCollectData.Library.Dto;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Net.Http;
+using System.Net.Http.Headers;
+
+namespace Solnotia.UserControls
+{
+    public partial class FormSendAzView : Form
+    {
+        /// <summary>
+        /// Builds one invoice from the views for the number in txtinno, then submits it. It then
+        /// waits, asks for its status once and stores the outcome in tbl_Result. Errors while
+        /// reading the data are shown as messages and do not stop the send.
+        /// </summary>
+        public void btnSendIn_Click(object sender, EventArgs e)
+        {
+
+            long unixTime = ((DateTimeOffset)DateTime.Now).ToUnixTimeMilliseconds();
+            string s_i = txtinno.Text;
+            // Only against the sandbox, an invoice already marked as sent can be resent under a
+            // new number. Clearing txttaxid forces a fresh tax id for that number.
+            if (Vaturl.Contains("sandboxrc"))
+                if (lbl_TaxIdStat.Text == "ارسال شده")
+            {
+                s_i = MyGeneralClass.InputBox("ارسال فاکتور تکراری", " شماره فاکتور جهت ارسال مجدد", s_i);
+                txttaxid.Text = "";
+            }
+            TaxApiService_Instance_Init();
+            try
+            {
+                var token = TaxApiService.Instance.TaxApis.RequestToken();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("عدم برقراری ارتباط\n" + ex.Message); return;
+            }
+            // متغیرهای متداول در دستورات
+            string taxid = "";
+
+            List<InvoiceDto> files = new List<InvoiceDto>();
+
+            //واکشی هدر یک فاکتور
+            string s_hed = "SELECT * FROM View_Header where InNo=@InNo ";
+
+            using (SqlConnection con = new SqlConnection(ConnectionString))
+            {
+                using (SqlCommand SelectCommand = new SqlCommand(s_hed, con))
+                {
+                    SelectCommand.CommandType = CommandType.Text;
+                    SelectCommand.Parameters.AddWithValue("@InNo", txtinno.Text);
+                    using (SqlDataAdapter sqlAdapter = new SqlDataAdapter(SelectCommand))
+                    {
+                        using (DataTable dt_header1 = new DataTable())
+                        {
+                            sqlAdapter.Fill(dt_header1);
+
+                            foreach (DataRow dr in dt_header1.Rows)
+                            {
+                                DateTime dtdate = DateTime.Now;
+                                try
+                                {
+                                    PersianCalendar pc = new PersianCalendar();
+                                    // indati2m is read in two layouts. A slash within the first
+                                    // four characters means day first with the year at positions 6
+                                    // to 9, as in "05/03/1402". Otherwise it is year first with
+                                    // month at 5 and day at 8, as in "1402/03/05". Both are
+                                    // treated as Persian calendar dates.
+                                    if(dr["indati2m"].ToString().Substring (0,4).Contains ("/"))
+                                        dtdate = pc.ToDateTime(Convert.ToInt32(dr["indati2m"].ToString().Substring(6, 4)),
+                                        Convert.ToInt32(dr["indati2m"].ToString().Substring(3, 2)), Convert.ToInt32(dr["indati2m"].ToString().Substring(0, 2)),
+                                        dtdate.Hour, dtdate.Minute, dtdate.Second, dtdate.Millisecond);
+                                    else
+                                        dtdate = pc.ToDateTime(Convert.ToInt32(dr["indati2m"].ToString().Substring(0, 4)),
+                                        Convert.ToInt32(dr["indati2m"].ToString().Substring(5, 2)), Convert.ToInt32(dr["indati2m"].ToString().Substring(8, 2)),
+                                        dtdate.Hour, dtdate.Minute, dtdate.Second, dtdate.Millisecond);
+                                    // A tax id already in the text box is reused as is. Only an
+                                    // empty box causes a new one to be generated from CLIENT_ID,
+                                    // the invoice number s_i and the parsed date.
+                                    if (txttaxid.Text != "")
+                                        taxid = txttaxid.Text;
+                                    else
+                                        taxid = TaxApiService.Instance.TaxIdGenerator.GenerateTaxId(CLIENT_ID, int.Parse(s_i), dtdate);
+                                }
+                                catch (Exception ex)
+                                {
+                                    MessageBox.Show(ex.Message, "خطای 2001");
+                                    MessageBox.Show(dr["indati2m"].ToString());
+                                    MessageBox.Show("-" + dr["indati2m"].ToString().Substring(0, 4) + "-" + dr["indati2m"].ToString().Substring(5, 2) + "-"
+                                        + dr["indati2m"].ToString().Substring(8, 2) + "-");
+                                    // Only the first two of these four dialogs are guarded. The
+                                    // third takes fixed substrings of indati2m, so a value shorter
+                                    // than ten characters throws again inside this catch block.
+                                    // That exception is not caught here and ends the whole click
+                                    // handler.
+                                    MessageBox.Show(dtdate.ToString());
+                                }
+
+
+                                InvoiceHeaderDto head = new InvoiceHeaderDto();
+                                try
+                                {
+                                    head = new InvoiceHeaderDto
+                                    {
+                                        Inty = int.Parse(dr["Inty"].ToString()),
+                                        Inp = int.Parse(dr["Inp"].ToString()),
+                                        Inno = int.Parse(dr["Inno"].ToString()).ToString("X").PadLeft(10, '0'),
+                                        Ins = int.Parse(dr["Ins"].ToString()),
+                                        Tins = tins,
+
+                                        Tob =dr["Tob"].ToString()=="0"|| dr["Tob"].ToString() == "5" ? null: int.Parse(dr["Tob"].ToString()),
+                                        Bid =dr["Bid"].ToString() == "0"|| dr["Bid"].ToString()==""? null:dr["Bid"].ToString(),
+                                        Bpc = dr["Bpc"].ToString() == "0" || dr["Bpc"].ToString() == "" ? null : dr["Bpc"].ToString(),
+                                       Bbc = dr["Bbc"].ToString() == "0" || dr["Bbc"].ToString() == "" ? null : dr["Bbc"].ToString(),
+
+                                        Tinb = dr["tinb"].ToString() == "0" || dr["tinb"].ToString() == "" ? null : dr["tinb"].ToString(),
+
+                                       Tprdis = decimal.Parse(dr["Tprdis"].ToString()),
+                                       Tdis = decimal.Parse(dr["Tdis"].ToString()),
+                                        Tvam = decimal.Parse(dr["Tvam"].ToString()),
+                                        Todam = decimal.Parse(dr["Todam"].ToString()),
+                                        Tadis = decimal.Parse(dr["Tadis"].ToString()),
+                                        Tbill = decimal.Parse(dr["Tbill"].ToString()),
+
+
+                                        Setm = int.Parse(dr["Setm"].ToString()),
+                                        Cap = decimal.Parse(dr["Cap"].ToString()),
+                                        Insp = decimal.Parse(dr["Insp"].ToString()),
+                                        Tvop = decimal.Parse(dr["Tvop"].ToString()),
+                                        Tax17 = decimal.Parse(dr["Tax17"].ToString()),
+                                        Indatim = ((DateTimeOffset)dtdate).ToUnixTimeMilliseconds(),
+                                   Indati2m = ((DateTimeOffset)dtdate).ToUnixTimeMilliseconds(),
+                                    Taxid = taxid,
+                                        Irtaxid = txtirtaxid.Text == "" ? null:txtirtaxid.Text,
+
+                                    };
+
+
+
+                                    // The tax id is recorded only if it is not already present, so
+                                    // repeated sends of the same tax id leave a single row. The
+                                    // check and the insert are not done in one transaction.
+                                    using (SqlConnection con11 = new SqlConnection(ConnectionString))
+                                    {
+                                        using (SqlCommand SelectCommand11 = new SqlCommand("if(not EXISTS( select distinct TaxTaxId from tbl_InoTaxId  where taxtaxid=@taxid))\r\n" +
+                                            "                                                                                        insert into tbl_InoTaxId select @inno,@indati2m,@taxid  ", con11))
+                                        {
+                                            SelectCommand11.Parameters.AddWithValue("@taxid", head.Taxid.ToString());
+                                            SelectCommand11.Parameters.AddWithValue("@inno", dr["inno"].ToString());
+                                            SelectCommand11.Parameters.AddWithValue("@indati2m", dr["indati2m"].ToString());
+                                            try
+                                            {
+                                                con11.Open();
+                                                SelectCommand11.ExecuteNonQuery();
+                                                con11.Close();
+                                            }
+                                            catch (Exception exx)
+                                            {
+                                                MessageBox.Show("1111  =>" + exx.Message);
+                                                con11.Close();
+                                            }
+                                        }
+
+                                    }
+
+                                }
+                                catch (Exception ex)
+                                {
+                                    MessageBox.Show("خطا " + ex.Message);
+
+                                }
+
+
+                                List<InvoiceBodyDto> body = new List<InvoiceBodyDto>();
+                                //واکشی جدول بدنه یک فاکتور
+                                using (SqlConnection con1 = new SqlConnection(ConnectionString))
+                                {
+                                    using (SqlCommand SelectCommand1 = new SqlCommand("SELECT * FROM View_body where HeaderInNo=@HeaderInNo ", con1))
+                                    {
+                                        SelectCommand1.CommandType = CommandType.Text;
+                                        SelectCommand1.Parameters.AddWithValue("@HeaderInNo", dr["Inno"].ToString());
+                                        using (SqlDataAdapter sqlAdapter1 = new SqlDataAdapter(SelectCommand1))
+                                        {
+                                            using (DataTable dt_body1 = new DataTable())
+                                            {
+                                                sqlAdapter1.Fill(dt_body1);
+                                                foreach (DataRow dr1 in dt_body1.Rows)
+                                                {
+                                                    try
+                                                    {
+                                                        // A body row that fails to parse is skipped with a
+                                                        // message. The invoice is then sent without that
+                                                        // line item, and its totals are not recalculated.
+                                                        body.Add(
+                                                            new InvoiceBodyDto()
+                                                            {
+
+                                                                Sstid = dr1["Sstid"].ToString(),
+                                                                Sstt = dr1["Sstt"].ToString(),
+                                                                Mu = dr1["Mu"].ToString(),
+                                                                Am = decimal.Parse(dr1["Am"].ToString()),
+                                                                Fee = decimal.Parse(dr1["Fee"].ToString()),
+                                                                Prdis = decimal.Parse(dr1["Prdis"].ToString()),
+                                                                Dis = decimal.Parse(dr1["Dis"].ToString()),
+                                                                Adis = decimal.Parse(dr1["Adis"].ToString()),
+                                                                Vra = decimal.Parse(dr1["Vra"].ToString()),
+                                                                Vam = decimal.Parse(dr1["Vam"].ToString()),
+                                                                Tsstam = decimal.Parse(dr1["Tsstam"].ToString()),
+                                                                Cop = decimal.Parse(dr1["Cop"].ToString()),
+                                                                Vop = decimal.Parse(dr1["Vop"].ToString()),
+
+                                                            });
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        MessageBox.Show("خطا در بدنه  " + ex.Message);
+
+                                                    }
+
+                                                }
+
+                                            }
+                                        }
+                                    }
+                                }
+
+                                List<PaymentDto> payments = new List<PaymentDto>();
+
+                                //واکشی جدول پرداخت یک فاکتور
+                                using (SqlConnection con1 = new SqlConnection(ConnectionString))
+                                {
+                                    using (SqlCommand SelectCommand1 = new SqlCommand("SELECT * FROM View_PayMent where HeaderInNo=@HeaderInNo ", con1))
+                                    {
+                                        SelectCommand1.CommandType = CommandType.Text;
+                                        SelectCommand1.Parameters.AddWithValue("@HeaderInNo", dr["Inno"].ToString());
+                                        using (SqlDataAdapter sqlAdapter1 = new SqlDataAdapter(SelectCommand1))
+                                        {
+                                            using (DataTable dt_Payment1 = new DataTable())
+                                            {
+                                                sqlAdapter1.Fill(dt_Payment1);
+                                                foreach (DataRow dr1 in dt_Payment1.Rows)
+                                                {
+                                                    payments.Add(
+                                                        new PaymentDto()
+                                                        {
+
+                                                            Iinn = dr1["Iinn"].ToString(),
+                                                            Acn = dr1["Acn"].ToString(),
+                                                            Trmn = dr1["Trmn"].ToString(),
+                                                            Trn = dr1["Trn"].ToString(),
+                                                            Pdt = ((DateTimeOffset)DateTime.Now).ToUnixTimeMilliseconds(),
+
+                                                        });
+
+                                                }
+
+                                            }
+                                        }
+                                    }
+                                }
+
+                                InvoiceDto new_file = new InvoiceDto()
+                                {
+                                    Body = body,
+                                    Header = head,
+                                    Payments = payments
+
+                                };
+                                files.Add(new_file);
+                            }
+
+                            {
+                                // The exact JSON submitted is written next to the working
+                                // directory as json_<s_i>.txt, and an earlier file for the same
+                                // number is overwritten.
+                                string json = Newtonsoft.Json.JsonConvert.SerializeObject(files);
+                                String directory = "";
+                                String FileTitle = "json_" + s_i + ".txt";
+                                String full_file = directory + FileTitle;
+                                String[] arrLines = { json };
+                                File.WriteAllLines(full_file, arrLines);
+                            }
+
+
+                            var response = TaxApiService.Instance.TaxApis.SendInvoices(files);
+                            // A non-200 status is only reported. Execution carries on and reads
+                            // response.Body below.
+                            if (response.Status != 200)
+                                MessageBox.Show("oxh " + response.Status.ToString());
+
+                            // Only the first result's uid and reference number are kept and used
+                            // for the inquiry and for every saved row, even though the loop below
+                            // runs once per result.
+                            var onr = response.Body.Result.FirstOrDefault();
+
+                            string sui = onr.Uid;
+                            string sref = onr.ReferenceNumber;
+
+                            List<string> inq = new List<string>();
+                            inq.Add(sref);
+                            // The two-second pause gives the tax system time to process the send
+                            // before the status is requested. If processing takes longer, Data may
+                            // still be null, and only the shorter insert without inquiry columns
+                            // runs.
+                            Thread.Sleep(2000);
+                            var response1 = TaxApiService.Instance.TaxApis.InquiryByReferenceId(inq);
+
+
+                            List<UidAndFiscalId> output = new List<UidAndFiscalId>();
+                            // Each result writes one row to tbl_Result, but all the values come
+                            // from onr and response1[0], so the per-result ErrorCode in xx is not
+                            // stored.
+                            foreach (var result in response.Body.Result)
+                            {
+
+                                string sXXX = "";
+                                string xx = result.ErrorCode;
+
+                                using (SqlConnection conm = new SqlConnection(ConnectionString))
+                                {
+                                    string stsql = "";
+                                    // The insert statement and its parameter set must agree. The
+                                    // inquiry parameters are added only in the same Data != null
+                                    // branch that selects the longer statement.
+                                    if (response1[0].Data != null)
+                                    {
+                                        string ss1 = response1[0].Data.ToString();
+                                        MessageBox.Show("result " + JsonResultToMsg (ss1));
+
+                                        stsql = @"
+INSERT INTO tbl_Result
+([HeaderId],[HeaderNo],[Taxid],[uid],[referenceNumber],[errorCode],[errorDetail],
+[inqStatus],[inqData],[inqUid],[inqReferenceNumber])
+values
+(@HeaderId,@HeaderNo,@Taxid,@uid,@referenceNumber,@errorCode,@errorDetail,
+@inqStatus,@inqData,
+@inqUid,@inqReferenceNumber) ";
+
+                                    }
+                                    else
+                                        stsql = @"
+INSERT INTO tbl_Result
+([HeaderId],[HeaderNo],[Taxid],[uid],[referenceNumber],[errorCode],[errorDetail])
+values
+(@HeaderId,@HeaderNo,@Taxid,@uid,@referenceNumber,@errorCode,@errorDetail) ";
+
+                                    using (SqlCommand SelectCommandm = new SqlCommand(stsql, conm))
+                                    {
+                                        SelectCommandm.Parameters.AddWithValue("@HeaderId", txtID.Text ?? "");
+                                        SelectCommandm.Parameters.AddWithValue("@HeaderNo", s_i ?? "");
+                                        SelectCommandm.Parameters.AddWithValue("@Taxid", taxid ?? "");
+                                        SelectCommandm.Parameters.AddWithValue("@uid", sui ?? "");
+                                        SelectCommandm.Parameters.AddWithValue("@referenceNumber", sref ?? "");
+                                        SelectCommandm.Parameters.AddWithValue("@errorCode", onr.ErrorCode ?? "");
+                                        SelectCommandm.Parameters.AddWithValue("@errorDetail", onr.ErrorDetail ?? "");
+                                        if (response1[0].Data != null)
+                                        {
+                                            SelectCommandm.Parameters.AddWithValue("@inqStatus", response1[0].Status ?? "");
+                                            SelectCommandm.Parameters.AddWithValue("@inqData", response1[0].Data.ToString());
+                                            SelectCommandm.Parameters.AddWithValue("@inqUid", response1[0].Uid ?? "");
+                                            SelectCommandm.Parameters.AddWithValue("@inqReferenceNumber", response1[0].ReferenceNumber ?? "");
+                                        }
+                                        conm.Open();
+                                        try
+                                        {
+                                            SelectCommandm.ExecuteNonQuery();
+                                            // sender is cast to FormMain here, so this handler
+                                            // only reaches this point without an exception when it
+                                            // is called with a FormMain as sender, not directly
+                                            // from a button on this form.
+                                            if (((FormMain)sender).bRunSp)
+                                            {
+                                                // The stored procedure arguments are read back from
+                                                // the row just inserted, matched by reference
+                                                // number. The error text is cut to 300 characters by
+                                                // the varchar cast. SUCCESS calls Tax_TrueSend, and
+                                                // any other status calls Tax_ErrorSend.
+                                                stsql = "declare @INNO varchar(20)\r\n" +
+                                                    "                                                declare @ErrorTxt varchar(300)\r\n" +
+                                                    "                                                declare @TAXID varchar(50)\r\n\r\n\r\n" +
+                                                    "                                                select @INNO = cast(HeaderNo as varchar(20)), @ErrorTxt = cast(inqData as varchar(300)), @TAXID = cast(Taxid as varchar(50)) from tbl_Result where referenceNumber=@referenceNumber " +
+                                                        (response1[0].Status == "SUCCESS" ? "exec [dbo].[Tax_TrueSend] @INNO,@TAXID " : "exec [dbo].[Tax_ErrorSend] @INNO,@ErrorTxt,@TAXID ");
+                                                using (SqlCommand SelectCommandms = new SqlCommand(stsql, conm))
+                                                {
+                                                    SelectCommandms.Parameters.AddWithValue("@referenceNumber", response1[0].ReferenceNumber ?? "");
+                                                    try
+                                                    {
+                                                        SelectCommandms.ExecuteNonQuery();
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        MessageBox.Show("اشکال در فراخوانیSP =>" + ex.Message);
+                                                    }
+                                                }
+                                            }
+                                        }
+                                        catch (Exception ex)
+                                        { MessageBox.Show("اشکال در ذخیره نتیجه" + ex.Message); }
+                                        conm.Close();
+                                    }
+                                }
+
+                            }
+                        }
+                    }
+                }
+
+            }
+
+        }
+
+        private void tableLayoutPanel1_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void button7_Click(object sender, EventArgs e)
+        {
+
+            frmF1 frmwait = new frmF1();
+            frmwait.Owner = this;
+            frmwait.sTable = "tbl_Result";
+            long headerNo;
+            // A numeric invoice number is embedded as an integer literal. Any other text is quoted
+            // and escaped through ToSqlStringLiteral, because sWhere is passed as raw SQL text.
+            frmwait.sWhere = " HeaderNo =" + (long.TryParse(txtinno.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out headerNo)
+                ? headerNo.ToString(CultureInfo.InvariantCulture)
+                : ToSqlStringLiteral(txtinno.Text));
+            frmwait.sGridHeader = "tbl_Result";
+            frmwait.ShowDialog();
+            // Closing the grid without selecting a row ends the method here, and no inquiry is
+            // made.
+            if (frmwait.dataGridView1.CurrentRow == null) return;
+            // A non-empty inqStatus means an earlier inquiry is already stored, so it is shown
+            // without contacting the tax system.
+            if (frmwait.dataGridView1.CurrentRow.Cells["inqStatus"].Value.ToString() != "")
+            {
+                MessageBox.Show(JsonResultToMsg(frmwait.dataGridView1.CurrentRow.Cells["inqData"].Value.ToString()));
+            }
+            else { 
+                long unixTime44 = ((DateTimeOffset)DateTime.Now).ToUnixTimeMilliseconds();
+            
+            try
+            {
+                TaxApiService_Instance_Init();
+                // A token request is made first only to check connectivity. A failure shows the
+                // message and stops before any inquiry.
+                var token = TaxApiService.Instance.TaxApis.RequestToken();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("عدم برقراری ارتباط\n" + ex.Message); return;
+            }
+
+                List<string> inq = new List<string>();
+                inq.Add(frmwait.dataGridView1.CurrentRow.Cells["referenceNumber"].Value.ToString());
+                // Exactly one reference number is sent, so only response1[0] is read.
+                var response1 = TaxApiService.Instance.TaxApis.InquiryByReferenceId(inq);
+
+
+                if (response1[0].Data != null)
+                {
+                    object result1 =  response1[0].Data;
+                 string ss = convert_JsonREsult ( response1[0].Data);
+                 
+
+
+
+                    MessageBox.Show( ss   );
+
+                        // The stored row is matched on the reference number returned by the
+                        // inquiry, not on the one read from the grid, and those two values are
+                        // assumed to be equal.
+                        string stsql = @"update  tbl_Result set inqStatus=@inqStatus,inqData=@inqData,
+                    inqUid=@inqUid,inqReferenceNumber=@inqReferenceNumber   where referenceNumber=@referenceNumber";
+                        using (SqlConnection conm = new SqlConnection(ConnectionString))
+                        {
+                            using (SqlCommand SelectCommandm = new SqlCommand(stsql, conm))
+                            {
+                                SelectCommandm.Parameters.AddWithValue("@inqStatus", response1[0].Status ?? "");
+                                SelectCommandm.Parameters.AddWithValue("@inqData", response1[0].Data.ToString());
+                                SelectCommandm.Parameters.AddWithValue("@inqUid", response1[0].Uid ?? "");
+                                SelectCommandm.Parameters.AddWithValue("@inqReferenceNumber", response1[0].ReferenceNumber ?? "");
+                                SelectCommandm.Parameters.AddWithValue("@referenceNumber", response1[0].ReferenceNumber ?? "");
+                                conm.Open();
+                                try
+                                {
+                                    SelectCommandm.ExecuteNonQuery();
+                                }
+                                catch (Exception ex)
+                                { MessageBox.Show("اشکال در ذخیره نتیجه" + ex.Message); }
+                                conm.Close();
+                            }
+                        }
+                }
+                else
+                    MessageBox.Show(response1[0].Status);
+
+            }
+        }
+
+        /// <summary>
+        /// This wraps the value in single quotes and doubles any embedded quote, for example O'Neil
+        /// becomes 'O''Neil'. A null value becomes ''.
+        /// </summary>
+        private static string ToSqlStringLiteral(string value)
+        {
+            return "'" + (value ?? "").Replace("'", "''") + "'";
+        }
+
+        /// <summary>
+        /// This looks up saved results by tax id and works like button7_Click. If no inquiry result
+        /// is stored yet, it asks the tax system, shows the result and updates tbl_Result.
+        /// </summary>
+        public  void fn_Estelam( string sTaxid)
+        {
+            frmF1 frmwait = new frmF1();
+            frmwait.Owner = this;
+            frmwait.sTable = "tbl_Result";
+            frmwait.sWhere = " TaxId =" + ToSqlStringLiteral(sTaxid);
+            frmwait.sGridHeader = "tbl_Result";
+            frmwait.StartPosition = FormStartPosition.CenterScreen ;
+            frmwait.ShowDialog();
+            if (frmwait.dataGridView1.CurrentRow == null) return;
+            if (frmwait.dataGridView1.CurrentRow.Cells["inqStatus"].Value.ToString() != "")
+            {
+                MessageBox.Show(JsonResultToMsg(frmwait.dataGridView1.CurrentRow.Cells["inqData"].Value.ToString()));
+            }
+            else
+            {
+            long unixTime44 = ((DateTimeOffset)DateTime.Now).ToUnixTimeMilliseconds();
+           
+
+            try
+            {
+                TaxApiService_Instance_Init ();
+                var token = TaxApiService.Instance.TaxApis.RequestToken();
+                // Unlike button7_Click, this shows the received token text to the user before the
+                // inquiry is made.
+                MessageBox.Show(token.Token.ToString() );
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("عدم برقراری ارتباط\n" + ex.Message); return;
+            }
+
+                List<string> inq = new List<string>();
+                inq.Add(frmwait.dataGridView1.CurrentRow.Cells["referenceNumber"].Value.ToString());
+                var response1 = TaxApiService.Instance.TaxApis.InquiryByReferenceId(inq);
+
+
+                if (response1[0].Data != null)
+                {
+                    object result1 =  response1[0].Data;
+                 string ss = convert_JsonREsult ( response1[0].Data);
+
+                    MessageBox.Show(ss);
+
+                    string stsql = @"update  tbl_Result set inqStatus=@inqStatus,inqData=@inqData,
+                    inqUid=@inqUid,inqReferenceNumber=@inqReferenceNumber   where referenceNumber=@referenceNumber";
+                    using (SqlConnection conm = new SqlConnection(ConnectionString))
+                    {
+                        using (SqlCommand SelectCommandm = new SqlCommand(stsql, conm))
+                        {
+                            SelectCommandm.Parameters.AddWithValue("@inqStatus", response1[0].Status ?? "");
+                            SelectCommandm.Parameters.AddWithValue("@inqData", response1[0].Data.ToString());
+                            SelectCommandm.Parameters.AddWithValue("@inqUid", response1[0].Uid ?? "");
+                            SelectCommandm.Parameters.AddWithValue("@inqReferenceNumber", response1[0].ReferenceNumber ?? "");
+                            SelectCommandm.Parameters.AddWithValue("@referenceNumber", response1[0].ReferenceNumber ?? "");
+                            conm.Open();
+                            try
+                            {
+                                SelectCommandm.ExecuteNonQuery();
+                            }
+                            catch (Exception ex)
+                            { MessageBox.Show("اشکال در ذخیره نتیجه" + ex.Message); }
+                            conm.Close();
+                        }
+                    }
+                }
+                else
+                    MessageBox.Show(response1[0].Status);
+            }
+        }
+    }
+}
