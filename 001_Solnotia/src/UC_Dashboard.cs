@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using CefSharp.WinForms;
-using CefSharp;
 using System.Drawing.Drawing2D;
 using Solnotia.Properties;
 using Solnotia.UserControls;
@@ -8,9 +6,14 @@ using Solnotia.UserControls;
 namespace Solnotia
 {
     /// <summary>
-    /// A plain Form subclass with no members of its own.
+    /// A plain Form subclass whose only member sets its title, which the main window shows as
+    /// the breadcrumb.
     /// </summary>
     public class UC_Dashboard : Form
     {
+        public UC_Dashboard()
+        {
+            Text = "داشبورد";
+        }
     }
 }

@@ -18,6 +18,9 @@ namespace Solnotia
         public string sWhere { get; set; }
         public string ConnectionString { get; set; }
         public string sSTGVariable { get; set; }
+        /// <summary>
+        /// Only this class can assign it, so callers can read the result but cannot replace it.
+        /// </summary>
         public DataTable dt_ret { get; private set; }
 
         public frmF1()
@@ -100,7 +103,7 @@ namespace Solnotia
                         dataGridView1.Refresh();
                         if (sGridHeader != "" && sGridHeader != null)
                         {
-                            List<string> HeaderList = sGridHeader.Split(",").ToList();
+                            List<string> HeaderList = sGridHeader.Split(',').ToList();
                             foreach (string HeaderName in HeaderList) fn_Set_dataGridViewHeader(HeaderName, dataGridView1);
 
                             comboBox1.Items.AddRange((from DataGridViewColumn x in dataGridView1.Columns select x.HeaderText).ToArray());
@@ -440,7 +443,8 @@ namespace Solnotia
         private void frmF1_FormClosing(object sender, FormClosingEventArgs e)
         {
             MyGeneralClass.SaveDTGVLocation(dataGridView1 , (sSTGVariable == "" || sSTGVariable == null) ? sTable : sSTGVariable);
-            if (e.CloseReason == CloseReason.UserClosing)
+            // A pick hides the form first; only a close by the user drops the current row.
+            if (e.CloseReason == CloseReason.UserClosing && Visible)
             {
                 dt_ret = null ;
                 dataGridView1.ClearSelection();

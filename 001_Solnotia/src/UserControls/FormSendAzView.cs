@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Solnotia.UserControls
 {
-    public class FormSendAzView : Form
+    public partial class FormSendAzView : Form
     {
         public string sSendStat
         {

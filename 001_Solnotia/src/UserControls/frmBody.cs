@@ -1,10 +1,13 @@
 #nullable disable
+using System;
+using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Solnotia.UserControls
 {
-    public class frmBody : Form
+    public partial class frmBody : Form
     {
         public TextBox txtSstid;
         public TextBox txtHeaderInNo;
@@ -33,6 +36,167 @@ namespace Solnotia.UserControls
         {
             get;
             set;
+        }
+
+        // While the invoice is new its lines are staged in tmpbody under the staging number.
+        string sTable
+        {
+            get { return bNewIn ? "tmpbody" : "tbl_Body"; }
+        }
+
+        public frmBody()
+        {
+            InitializeComponent();
+            ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
+            if (FormMain.ConnecTionStringDakheli != "")
+                ConnectionString = FormMain.ConnecTionStringDakheli;
+        }
+
+        private void frmBody_Load(object sender, EventArgs e)
+        {
+            if (txtBodyRow.Text == "") return;
+            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            using (SqlCommand cmd = new SqlCommand("select * from " + sTable + " where HeaderInNo=@HeaderInNo and BodyRow=@BodyRow", conn))
+            {
+                cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
+                cmd.Parameters.AddWithValue("@BodyRow", int.Parse(txtBodyRow.Text));
+                DataTable dt = new DataTable();
+                try
+                {
+                    new SqlDataAdapter(cmd).Fill(dt);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("اشکال در نمایش داده ." + "\n\n" + ex.Message);
+                }
+                if (dt.Rows.Count == 0) return;
+                foreach (DataColumn column in dt.Columns)
+                {
+                    TextBox tx = Controls.Find("txt" + column.ColumnName, true).FirstOrDefault() as TextBox;
+                    if (tx != null) tx.Text = dt.Rows[0][column].ToString();
+                }
+            }
+        }
+
+        private void txtSstid_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F1)
+            {
+                frmF1 frm1 = new frmF1();
+                frm1.Owner = this;
+                frm1.sTable = "tbl_Kala";
+                frm1.sWhere = "";
+                frm1.sGridHeader = "tbl_Kala";
+                frm1.ShowDialog();
+                if (frm1.dataGridView1.CurrentRow != null)
+                {
+                    txtSstid.Text = frm1.dataGridView1.CurrentRow.Cells["Sstid"].Value.ToString();
+                    txtSstt.Text = frm1.dataGridView1.CurrentRow.Cells["Sstt"].Value.ToString();
+                    txtMu.Text = frm1.dataGridView1.CurrentRow.Cells["Mu"].Value.ToString();
+                    txtFee.Text = frm1.dataGridView1.CurrentRow.Cells["Fee"].Value.ToString();
+                    txtVra.Text = frm1.dataGridView1.CurrentRow.Cells["Vra"].Value.ToString();
+                }
+            }
+        }
+
+        static decimal fn_Num(TextBox tx)
+        {
+            decimal d;
+            decimal.TryParse(tx.Text.Replace(",", ""), out d);
+            return d;
+        }
+
+        // Prdis = Am x Fee, Adis = Prdis - Dis, Vam = Adis x Vra / 100, Tsstam = Adis + Vam + Olam.
+        private void txtAmount_TextChanged(object sender, EventArgs e)
+        {
+            decimal prdis = fn_Num(txtAm) * fn_Num(txtFee);
+            decimal adis = prdis - fn_Num(txtDis);
+            decimal vam = adis * fn_Num(txtVra) / 100;
+            txtPrdis.Text = prdis.ToString();
+            txtAdis.Text = adis.ToString();
+            txtVam.Text = vam.ToString();
+            txtTsstam.Text = (adis + vam + fn_Num(txtOlam)).ToString();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            {
+                try
+                {
+                    conn.Open();
+                    SqlCommand cmd = new SqlCommand("select count(*) from " + sTable + " where HeaderInNo=@HeaderInNo and BodyRow=@BodyRow", conn);
+                    cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
+                    cmd.Parameters.AddWithValue("@BodyRow", txtBodyRow.Text == "" ? 0 : int.Parse(txtBodyRow.Text));
+                    bool bInsert = Convert.ToInt32(cmd.ExecuteScalar()) == 0;
+                    if (bInsert)
+                    {
+                        // A new line takes the next row number of its invoice.
+                        cmd = new SqlCommand("select isnull(max(BodyRow),0)+1 from " + sTable + " where HeaderInNo=@HeaderInNo", conn);
+                        cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
+                        txtBodyRow.Text = Convert.ToInt32(cmd.ExecuteScalar()).ToString();
+                    }
+
+                    DataTable dt = new DataTable();
+                    new SqlDataAdapter(new SqlCommand("select * from " + sTable + " where 1=0", conn)).Fill(dt);
+                    string sFields = "", sValues = "", sSet = "";
+                    cmd = new SqlCommand("", conn);
+                    foreach (DataColumn column in dt.Columns)
+                    {
+                        TextBox tx = Controls.Find("txt" + column.ColumnName, true).FirstOrDefault() as TextBox;
+                        if (tx == null) continue;
+                        sFields += (sFields == "" ? "" : ",") + column.ColumnName;
+                        sValues += (sValues == "" ? "" : ",") + "@" + column.ColumnName;
+                        sSet += (sSet == "" ? "" : ",") + column.ColumnName + "=@" + column.ColumnName;
+                        cmd.Parameters.AddWithValue("@" + column.ColumnName, column.DataType == typeof(string) ? tx.Text
+                            : tx.Text == "" ? DBNull.Value : Convert.ChangeType(tx.Text.Replace(",", ""), column.DataType));
+                    }
+                    if (bInsert)
+                        cmd.CommandText = "insert into " + sTable + " (" + sFields + ") values (" + sValues + ")";
+                    else
+                    {
+                        cmd.CommandText = "update " + sTable + " set " + sSet + " where HeaderInNo=@KeyHeaderInNo and BodyRow=@KeyBodyRow";
+                        cmd.Parameters.AddWithValue("@KeyHeaderInNo", txtHeaderInNo.Text);
+                        cmd.Parameters.AddWithValue("@KeyBodyRow", int.Parse(txtBodyRow.Text));
+                    }
+                    cmd.ExecuteNonQuery();
+                    this.Close();
+                }
+                catch (Exception er)
+                {
+                    MessageBox.Show("خطا در ذخیره سازی : \n " + er.Message);
+                }
+            }
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (txtBodyRow.Text == "") return;
+            DialogResult s = FarsiMessageBox.MessageBox.Show("حذف ردیف ",
+            "آیا میخواهید ردیف  " + txtBodyRow.Text + "  را حذف کنید؟", FarsiMessageBox.MessageBox.Buttons.YesNo,
+            FarsiMessageBox.MessageBox.Icons.Question);
+            if (s != DialogResult.Yes) return;
+            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            using (SqlCommand cmd = new SqlCommand("delete from " + sTable + " where HeaderInNo=@HeaderInNo and BodyRow=@BodyRow", conn))
+            {
+                cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
+                cmd.Parameters.AddWithValue("@BodyRow", int.Parse(txtBodyRow.Text));
+                try
+                {
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                    this.Close();
+                }
+                catch (Exception exc)
+                {
+                    MessageBox.Show("اشکال در حذف داده ها \n" + exc.Message);
+                }
+            }
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
     }
 }

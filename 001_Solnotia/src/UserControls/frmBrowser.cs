@@ -1,6 +1,3 @@
-using CefSharp;
-using CefSharp.Handler;
-using CefSharp.WinForms;
 using System.Windows.Forms;
 
 namespace Solnotia.UserControls

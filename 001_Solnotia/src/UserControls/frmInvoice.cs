@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Solnotia.UserControls
 {
-    public class frmInvoice : Form
+    public partial class frmInvoice : Form
     {
         public string sSendStat;
         /// <summary>

@@ -5,15 +5,7 @@ using System.Windows.Forms;
 
 namespace Solnotia.UserControls
 {
-    public class frmSetup : Form
+    public partial class frmSetup : Form
     {
-        /// <summary>
-        /// Static, so one value is shared by all instances.
-        /// </summary>
-        public static string ConnectionString
-        {
-            get;
-            set;
-        }
     }
 }

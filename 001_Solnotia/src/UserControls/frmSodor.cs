@@ -1,5 +1,8 @@
 #nullable disable
 using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Security;
 using System.Windows.Forms;
@@ -7,7 +10,7 @@ using static Solnotia.UserControls.frmSetup;
 
 namespace Solnotia.UserControls
 {
-    public class frmSodor : Form
+    public partial class frmSodor : Form
     {
         /// <summary>
         /// These public fields let another form drive a scheduled send and read back its message.
@@ -36,6 +39,159 @@ namespace Solnotia.UserControls
         {
             get;
             set;
+        }
+        /// <summary>
+        /// When set (the scheduled send), only invoices whose indatim lies between these dates
+        /// (yyyy/MM/dd text, as frmSchedule saves them) are listed.
+        /// </summary>
+        public string sAzDate;
+        public string sTaDate;
+        private DataTable dt_List = new DataTable();
+        frmF1 myF1 = new frmF1();
+
+        public frmSodor()
+        {
+            InitializeComponent();
+            ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
+            if (FormMain.ConnecTionStringDakheli != "")
+                ConnectionString = FormMain.ConnecTionStringDakheli;
+        }
+
+        private void frmSodor_Load(object sender, EventArgs e)
+        {
+            fn_Filter();
+        }
+
+        private void rb_CheckedChanged(object sender, EventArgs e)
+        {
+            if (((RadioButton)sender).Checked) fn_Filter();
+        }
+
+        /// <summary>
+        /// A listed invoice's tax id: the header's, or, when the header holds none, the one that
+        /// sending gave its number in tbl_InoTaxId. Its send status is dbo.CheckStat of it.
+        /// </summary>
+        const string sTaxId = "isnull(nullif(H.TaxId, ''), (select max(TaxTaxId) from tbl_InoTaxId where tbl_InoTaxId.inno = H.inno))";
+        const string sStat = "dbo.CheckStat(" + sTaxId + ")";
+
+        /// <summary>
+        /// Keeps the WHERE of the checked filter in sPublicWher and lists the invoices. The texts
+        /// are those dbo.CheckStat returns; "not sent" is any other text.
+        /// </summary>
+        private void fn_Filter()
+        {
+            if (rbAll.Checked) sPublicWher = "1=1";
+            if (rbNotSend.Checked) sPublicWher = sStat + " NOT IN (N'ارسال شده', N'ارسال و در صف انتظار') AND " + sStat + " NOT LIKE N'%خطا%'";
+            if (rbPending.Checked) sPublicWher = sStat + " = N'ارسال و در صف انتظار'";
+            if (rbSendOk.Checked) sPublicWher = sStat + " = N'ارسال شده'";
+            if (rbError.Checked) sPublicWher = sStat + " LIKE N'%خطا%'";
+            fn_ShowList();
+        }
+
+        /// <summary>
+        /// The invoices of tbl_Header (View_Header when bByView) under sPublicWher, each with its
+        /// tax id and its send status in the column stat.
+        /// </summary>
+        public void fn_ShowList()
+        {
+            string sTable = bByView ? "View_Header" : "tbl_Header";
+            string sql = "SELECT id, inno, indatim, tinb, tbill, " + sTaxId + " AS TaxId, " + sStat + " AS stat FROM " + sTable + " H WHERE " + sPublicWher
+                + (string.IsNullOrEmpty(sAzDate) ? "" : " AND indatim BETWEEN @AzDate AND @TaDate") + " ORDER BY id DESC";
+            DataTable dt = new DataTable();
+            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            using (SqlCommand comm = new SqlCommand(sql, conn))
+            {
+                if (!string.IsNullOrEmpty(sAzDate))
+                {
+                    comm.Parameters.AddWithValue("@AzDate", sAzDate);
+                    comm.Parameters.AddWithValue("@TaDate", sTaDate);
+                }
+                using (SqlDataAdapter adpt = new SqlDataAdapter(comm))
+                {
+                    try
+                    {
+                        adpt.Fill(dt);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("اشکال در نمایش داده ." + "\n\n" + ex.Message, "  خطای 1001");
+                    }
+                }
+            }
+            dt_List = dt;
+            dataGridView1.DataSource = dt;
+            myF1.fn_Set_dataGridViewHeader(sTable, dataGridView1);
+            if (dataGridView1.Columns.Contains("stat")) dataGridView1.Columns["stat"].HeaderText = "وضعیت ارسال";
+        }
+
+        /// <summary>
+        /// Opens the invoice of the row in frmInvoice inside the main panel and loads it by its
+        /// number the way the user does: the number typed, then the focus moving on.
+        /// </summary>
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            frmInvoice frm = new frmInvoice();
+            MyGeneralClass.AddControlToPanel(frm, (FormMain)ParentForm);
+            frm.txtinno.Text = dataGridView1.Rows[e.RowIndex].Cells["inno"].Value.ToString();
+            frm.txtinno.Focus();
+            frm.SelectNextControl(frm.txtinno, true, true, true, true);
+        }
+
+        /// <summary>
+        /// Sends the selected rows (with bSendSchedule every listed invoice, without asking), each
+        /// through FormSendAzView with this handler's sender, then lists again. With bSendSchedule
+        /// the counts of sent and failed invoices are left in sSendScheduleMsg.
+        /// </summary>
+        public void btnSend_Click(object sender, EventArgs e)
+        {
+            List<faktor> lst = new List<faktor>();
+            if (bSendSchedule)
+                foreach (DataRow dr in dt_List.Rows)
+                    lst.Add(new faktor { sId = dr["id"].ToString(), sInno = dr["inno"].ToString(), sTaxid = dr["taxid"].ToString() });
+            else
+                foreach (DataGridViewRow r in dataGridView1.SelectedRows)
+                    lst.Add(new faktor { sId = r.Cells["id"].Value.ToString(), sInno = r.Cells["inno"].Value.ToString(), sTaxid = r.Cells["taxid"].Value.ToString() });
+            if (lst.Count == 0) return;
+            if (!bSendSchedule && FarsiMessageBox.MessageBox.Show("ارسال صورتحساب", "آیا میخواهید " + lst.Count + " صورتحساب را ارسال کنید؟",
+                FarsiMessageBox.MessageBox.Buttons.YesNo, FarsiMessageBox.MessageBox.Icons.Question) != DialogResult.Yes) return;
+            int iSent = 0, iFailed = 0;
+            foreach (faktor fk in lst)
+            {
+                FormSendAzView f = new FormSendAzView();
+                f.txtinno.Text = fk.sInno;
+                f.txtinno_Leave(sender, e);
+                f.btnSendIn_Click(sender, e);
+                f.Dispose();
+                if (fn_Stat(fk.sInno) == "ارسال شده") iSent++; else iFailed++;
+            }
+            sSendScheduleMsg = "ارسال زمانبندی شده " + DateTime.Now.ToString("HH:mm") + " : " + iSent + " صورتحساب ارسال شد، " + iFailed + " ناموفق";
+            fn_ShowList();
+        }
+
+        /// <summary>
+        /// The send status of the tax id that the last send of this invoice number stored in
+        /// tbl_Result (a tax id made at sending is not in tbl_Header unless Tax_TrueSend ran).
+        /// </summary>
+        private string fn_Stat(string sInno)
+        {
+            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            using (SqlCommand comm = new SqlCommand("SELECT dbo.CheckStat(Taxid) FROM tbl_Result WHERE HeaderNo=@HeaderNo ORDER BY id DESC", conn))
+            {
+                comm.Parameters.AddWithValue("@HeaderNo", sInno);
+                DataTable dt = new DataTable();
+                using (SqlDataAdapter adpt = new SqlDataAdapter(comm)) adpt.Fill(dt);
+                return dt.Rows.Count == 0 ? "" : dt.Rows[0][0].ToString();
+            }
+        }
+
+        private void btnEstelam_Click(object sender, EventArgs e)
+        {
+            if (dataGridView1.CurrentRow == null) return;
+            FormSendAzView f = new FormSendAzView();
+            f.fn_Estelam(dataGridView1.CurrentRow.Cells["taxid"].Value.ToString());
+            f.Dispose();
+            fn_ShowList();
         }
 
         /// <summary>

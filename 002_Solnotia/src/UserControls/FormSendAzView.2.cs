@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;
-using TaxCollectData.Library;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using FarsiMessageBox;

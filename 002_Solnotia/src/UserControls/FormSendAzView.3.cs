@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Kavenegar;
 
 
 namespace Solnotia.UserControls

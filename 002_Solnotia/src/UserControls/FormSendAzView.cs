@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,6 +12,9 @@ using TaxCollectData.Library.Business;
 using TaxCollectData.Library.Dto.Content;
 using TaxCollectData.Library.Dto.Transfer;
 using TaxCollectData.Library.Dto;
+using TaxCollectData.Library.Dto.Config;
+using TaxCollectData.Library.Dto.Properties;
+using TaxCollectData.Library.Enums;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
@@ -22,10 +24,84 @@ namespace Solnotia.UserControls
 {
     public partial class FormSendAzView : Form
     {
+        MyGeneralClass mg = new MyGeneralClass();
+        string CLIENT_ID, PRIVATE_KEY, Vaturl, tins, sTokenType, sKeyID, sPinCode, sdllAddress;
+
+        public FormSendAzView()
+        {
+            InitializeComponent();
+            ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
+            if (FormMain.ConnecTionStringDakheli != "")
+                ConnectionString = FormMain.ConnecTionStringDakheli;
+            SqlDataReader rdr = mg.fn_getDataRow("tbl_Setup", "", "*");
+            if (rdr.HasRows)
+            {
+                rdr.Read();
+                CLIENT_ID = rdr["CLIENT_ID"].ToString();
+                PRIVATE_KEY = rdr["PRIVATE_KEY"].ToString();
+                Vaturl = rdr["Vaturl"].ToString();
+                tins = rdr["tins"].ToString();
+                sTokenType = rdr["TokenType"].ToString();
+                sKeyID = rdr["KeyID"].ToString();
+                sPinCode = rdr["PinCode"].ToString();
+                sdllAddress = rdr["dllAddress"].ToString();
+            }
+            rdr.Close();
+        }
+
+        private void TaxApiService_Instance_Init()
+        {
+            try
+            {
+                if (sTokenType == "2")//TOKEN
+                    TaxApiService.Instance.Init(CLIENT_ID, new Pkcs11SignatoryConfig(sKeyID, sPinCode, sdllAddress), new NormalProperties(ClientType.Hardware, ""), Vaturl, null, null);
+                else
+                    TaxApiService.Instance.Init(CLIENT_ID, new SignatoryConfig(PRIVATE_KEY, null), new NormalProperties(ClientType.Hardware, ""), Vaturl, null, null);
+                var response = TaxApiService.Instance.TaxApis.GetServerInformation();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("اشکال در دریافت اطلاعات سرور \n" + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Loads the invoice numbered in txtinno: its View_Header row into the txt&lt;Column&gt;
+        /// boxes (emptied when there is none), its View_body lines into dataGridView1 and its tax
+        /// id status. Other forms set txtinno.Text and call this before btnSendIn_Click.
+        /// </summary>
+        public void txtinno_Leave(object sender, EventArgs e)
+        {
+            DataTable dt_header = new DataTable();
+            DataTable dt_body = new DataTable();
+            using (SqlConnection con = new SqlConnection(ConnectionString))
+            {
+                using (SqlCommand SelectCommand = new SqlCommand("SELECT * FROM View_Header where InNo=@InNo ", con))
+                {
+                    SelectCommand.Parameters.AddWithValue("@InNo", txtinno.Text);
+                    using (SqlDataAdapter sqlAdapter = new SqlDataAdapter(SelectCommand))
+                        sqlAdapter.Fill(dt_header);
+                }
+                using (SqlCommand SelectCommand1 = new SqlCommand("SELECT * FROM View_body where HeaderInNo=@HeaderInNo ", con))
+                {
+                    SelectCommand1.Parameters.AddWithValue("@HeaderInNo", txtinno.Text);
+                    using (SqlDataAdapter sqlAdapter1 = new SqlDataAdapter(SelectCommand1))
+                        sqlAdapter1.Fill(dt_body);
+                }
+            }
+            foreach (DataColumn column in dt_header.Columns)
+                foreach (Control c in Controls.Find("txt" + column.ColumnName, true))
+                    if (c != txtinno)
+                        c.Text = dt_header.Rows.Count > 0 ? dt_header.Rows[0][column].ToString() : "";
+            dataGridView1.DataSource = dt_body;
+            MyGeneralClass.LoadDTGV(dataGridView1, "ListView_Body");
+            txttaxid_TextChanged(sender, e);
+        }
+
         /// <summary>
         /// Builds one invoice from the views for the number in txtinno, then submits it. It then
         /// waits, asks for its status once and stores the outcome in tbl_Result. Errors while
-        /// reading the data are shown as messages and do not stop the send.
+        /// reading the data are shown as messages and, but for the date, do not stop the send.
         /// </summary>
         public void btnSendIn_Click(object sender, EventArgs e)
         {
@@ -100,14 +176,10 @@ namespace Solnotia.UserControls
                                 {
                                     MessageBox.Show(ex.Message, "خطای 2001");
                                     MessageBox.Show(dr["indati2m"].ToString());
-                                    MessageBox.Show("-" + dr["indati2m"].ToString().Substring(0, 4) + "-" + dr["indati2m"].ToString().Substring(5, 2) + "-"
-                                        + dr["indati2m"].ToString().Substring(8, 2) + "-");
-                                    // Only the first two of these four dialogs are guarded. The
-                                    // third takes fixed substrings of indati2m, so a value shorter
-                                    // than ten characters throws again inside this catch block.
-                                    // That exception is not caught here and ends the whole click
-                                    // handler.
                                     MessageBox.Show(dtdate.ToString());
+                                    // A date or tax id that can't be made ends the send here, so
+                                    // no invoice goes out with an empty tax id.
+                                    return;
                                 }
 
 
@@ -378,11 +450,10 @@ values
                                         try
                                         {
                                             SelectCommandm.ExecuteNonQuery();
-                                            // sender is cast to FormMain here, so this handler
-                                            // only reaches this point without an exception when it
-                                            // is called with a FormMain as sender, not directly
-                                            // from a button on this form.
-                                            if (((FormMain)sender).bRunSp)
+                                            // Only a FormMain sender with bRunSp set runs the
+                                            // procedures; a click on this form's own button only
+                                            // stores the result.
+                                            if (sender is FormMain fm && fm.bRunSp)
                                             {
                                                 // The stored procedure arguments are read back from
                                                 // the row just inserted, matched by reference

@@ -1,6 +1,4 @@
 using FastReport;
-using FastReport.Utils;
-using Kavenegar;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,9 +10,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Solnotia.UserControls;
 
-using static Solnotia.AllClass;
 using static Solnotia.MyGeneralClass;
-using static Solnotia.MyProject;
 using TaxCollectData.Library.Business;
 using TaxCollectData.Library.Dto.Content;
 using Newtonsoft.Json;
@@ -581,7 +577,7 @@ insert into tmpbody select * from #mm";
                 tableLayoutPanel2.RowStyles[4].SizeType = SizeType.Percent; tableLayoutPanel2.RowStyles[4].Height = 16;
                 tableLayoutPanel2.RowStyles[5].SizeType = SizeType.Percent; tableLayoutPanel2.RowStyles[5].Height = 16;
 
-                cmbsetm.SelectedItem = 1;
+                cmbsetm.SelectedIndex = 1;
                 cmbsetm.Enabled = false;
             }
         }

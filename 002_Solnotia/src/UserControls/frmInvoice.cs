@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Linq;
@@ -16,6 +17,45 @@ namespace Solnotia.UserControls
 {
     public partial class frmInvoice : Form
     {
+        frmF1 myF1 = new frmF1();
+        MyGeneralClass mg = new MyGeneralClass();
+        string CLIENT_ID, PRIVATE_KEY, Vaturl, tins, sTokenType, sKeyID, sPinCode, sdllAddress;
+        /// <summary>
+        /// Lines of an invoice not saved yet are staged in tmpbody under iTemp + its number, far
+        /// above any real invoice number and still an int (inno 57 gives 1000000057).
+        /// </summary>
+        int iTemp = 1000000000;
+
+        public frmInvoice()
+        {
+            InitializeComponent();
+            myF1.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
+            ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
+            if (FormMain.ConnecTionStringDakheli != "")
+                ConnectionString = FormMain.ConnecTionStringDakheli;
+            sT_V_Header = bByView ? "View_Header" : "tbl_Header";
+            sT_V_Body = bByView ? "View_body" : "tbl_Body";
+            SqlDataReader rdr = mg.fn_getDataRow("tbl_Setup", "", "*");
+            if (rdr.HasRows)
+            {
+                rdr.Read();
+                CLIENT_ID = rdr["CLIENT_ID"].ToString();
+                PRIVATE_KEY = rdr["PRIVATE_KEY"].ToString();
+                Vaturl = rdr["Vaturl"].ToString();
+                tins = rdr["tins"].ToString();
+                sTokenType = rdr["TokenType"].ToString();
+                sKeyID = rdr["KeyID"].ToString();
+                sPinCode = rdr["PinCode"].ToString();
+                sdllAddress = rdr["dllAddress"].ToString();
+            }
+            rdr.Close();
+            // fn_ShowData fills the controls of the form that hosts myF1, so it is hosted here,
+            // hidden.
+            myF1.TopLevel = false;
+            Controls.Add(myF1);
+            btnNew_Click(this, null);
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (txtinno.Text == "")
@@ -25,6 +65,7 @@ namespace Solnotia.UserControls
             }
             else
             {
+                string sPayInno = txtinno.Text;
                 if (checkEditOrInsert(btnSave.Tag.ToString(), txtinno.Text) == false)
                 {
                     MessageBox.Show("این شماره قبلا استفاده شده");
@@ -60,6 +101,14 @@ namespace Solnotia.UserControls
                         // A null temporary number becomes an empty string, so nothing matches and
                         // the batch touches no rows.
                         cmd.Parameters.AddWithValue("@tempInno", s_Temp_inno ?? "");
+                        cmd.Parameters.AddWithValue("@inno", txtinno.Text);
+                        cmd.ExecuteNonQuery();
+                        // Payments staged in tmpPayMent under the number the invoice had when
+                        // they were entered move to tbl_PayMent under the number it is saved with.
+                        cmd = new SqlCommand(@"update tmpPayMent set HeaderInNo=@inno where HeaderInNo=@payInno
+                                            insert into tbl_PayMent (HeaderInNo,PayMentRow,Iinn,Acn,Trmn,Pmt,Trn,Pcn,Pid,Pdt,Pv) select HeaderInNo,PayMentRow,Iinn,Acn,Trmn,Pmt,Trn,Pcn,Pid,Pdt,Pv from tmpPayMent where HeaderInNo=@inno
+                                            delete from tmpPayMent where HeaderInNo = @inno", cn);
+                        cmd.Parameters.AddWithValue("@payInno", sPayInno);
                         cmd.Parameters.AddWithValue("@inno", txtinno.Text);
                         cmd.ExecuteNonQuery();
                     }
@@ -250,15 +299,102 @@ namespace Solnotia.UserControls
 
             if(frm.bNewIn)
             {
-                dataGridView1.DataSource = myF1.fn_Show_List("tmpPayMent", 0, string.Format("HeaderInNo = '" + txtinno.Text.Replace("'", "''") + "'"), "order by 1,2", "", "*");
-                myF1.fn_Set_dataGridViewHeader("tbl_PayMent", dataGridView1, true);
+                dataGridView2.DataSource = myF1.fn_Show_List("tmpPayMent", 0, string.Format("HeaderInNo = '" + txtinno.Text.Replace("'", "''") + "'"), "order by 1,2", "", "*");
+                myF1.fn_Set_dataGridViewHeader("tbl_PayMent", dataGridView2, true);
             }
             else
             {
-                dataGridView1.DataSource = myF1.fn_Show_List("tbl_PayMent", 0, string.Format("HeaderInNo = '" + txtinno.Text.Replace("'", "''") + "'"), "order by 2,3,1", "", "*");
-                myF1.fn_Set_dataGridViewHeader("tbl_PayMent", dataGridView1, true);
+                dataGridView2.DataSource = myF1.fn_Show_List("tbl_PayMent", 0, string.Format("HeaderInNo = '" + txtinno.Text.Replace("'", "''") + "'"), "order by 2,3,1", "", "*");
+                myF1.fn_Set_dataGridViewHeader("tbl_PayMent", dataGridView2, true);
             }
             
+        }
+        /// <summary>
+        /// Loads the invoice numbered in txtinno: the header through myF1.fn_ShowData (which also
+        /// sets btnSave to new or changes), its lines, its payments and its tax id status. While
+        /// the invoice is new its lines are the ones staged in tmpbody under s_Temp_inno and its
+        /// payments those in tmpPayMent. Other forms set txtinno.Text and call this.
+        /// </summary>
+        public void txtinno_Leave(object sender, EventArgs e)
+        {
+            myF1.fn_ShowData(sT_V_Header, 0, "inno = '" + txtinno.Text.Replace("'", "''") + "'");
+            int iInno;
+            int.TryParse(txtinno.Text, out iInno);
+            s_Temp_inno = btnSave.Tag.ToString().Contains("جدید") ? (iTemp + iInno).ToString() : null;
+            fn_ShowBody();
+            if (btnSave.Tag.ToString().Contains("جدید"))
+                dataGridView2.DataSource = myF1.fn_Show_List("tmpPayMent", 0, "HeaderInNo = '" + txtinno.Text.Replace("'", "''") + "'", "order by 1,2", "", "*");
+            else
+                dataGridView2.DataSource = myF1.fn_Show_List("tbl_PayMent", 0, "HeaderInNo = '" + txtinno.Text.Replace("'", "''") + "'", "order by 2,3,1", "", "*");
+            myF1.fn_Set_dataGridViewHeader("tbl_PayMent", dataGridView2, true);
+            txttaxid_TextChanged(txttaxid, null);
+        }
+
+        /// <summary>
+        /// Shows the invoice's lines in dataGridView1: the staged ones while it is new, else its
+        /// saved ones.
+        /// </summary>
+        private void fn_ShowBody()
+        {
+            if (btnSave.Tag.ToString().Contains("جدید"))
+                dataGridView1.DataSource = myF1.fn_Show_List("tmpbody", 0, "HeaderInNo = '" + (s_Temp_inno ?? "").Replace("'", "''") + "'", "order by 1,2", "", "*");
+            else
+                dataGridView1.DataSource = myF1.fn_Show_List(sT_V_Body, 0, "HeaderInNo = '" + txtinno.Text.Replace("'", "''") + "'", "order by 2,3,1", "", "*");
+            myF1.fn_Set_dataGridViewHeader(sT_V_Body, dataGridView1, true);
+            MyGeneralClass.LoadDTGV(dataGridView1, "List" + sT_V_Body);
+        }
+
+        /// <summary>
+        /// Puts the sums of the lines into the header totals (before discount, discount, after
+        /// discount, VAT, other duties, total), then redoes the cash/credit split and, for gold,
+        /// the wages and profit total.
+        /// </summary>
+        void calc_body_To_Header()
+        {
+            DataTable dt = dataGridView1.DataSource as DataTable;
+            decimal Sum(string sColumn)
+            {
+                decimal d = 0;
+                if (dt != null)
+                    foreach (DataRow r in dt.Rows)
+                        if (r[sColumn] != DBNull.Value) d += Convert.ToDecimal(r[sColumn]);
+                return d;
+            }
+            txttprdis.Text = Sum("Prdis").ToString("N0");
+            txttdis.Text = Sum("Dis").ToString("N0");
+            txttadis.Text = Sum("Adis").ToString("N0");
+            txttvam.Text = Sum("Vam").ToString("N0");
+            txttodam.Text = Sum("Olam").ToString("N0");
+            txttbill.Text = Sum("Tsstam").ToString("N0");
+            txtcap_TextChanged(txtcap, null);
+            calcTala();
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+            fn_ShowfrmBody("");
+        }
+
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            fn_ShowfrmBody(dataGridView1.CurrentRow.Cells["BodyRow"].Value.ToString());
+        }
+
+        /// <summary>
+        /// Opens the line dialog on a line of this invoice (an empty row adds one); the lines are
+        /// then shown again and the header totals follow them.
+        /// </summary>
+        private void fn_ShowfrmBody(string sBodyRow)
+        {
+            frmBody frm = new frmBody();
+            frm.f4 = this;
+            frm.bNewIn = btnSave.Tag.ToString().Contains("جدید");
+            frm.txtHeaderInNo.Text = frm.bNewIn ? s_Temp_inno : txtinno.Text;
+            frm.txtBodyRow.Text = sBodyRow;
+            frm.ShowDialog();
+            fn_ShowBody();
+            calc_body_To_Header();
         }
     }
 }

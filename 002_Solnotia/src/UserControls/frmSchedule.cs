@@ -8,7 +8,7 @@ using Solnotia.UserControls;
 
 namespace Solnotia.UserControls
 {
-    public class frmSchedule : Form
+    public partial class frmSchedule : Form
     {
         private TextBox txtAzDate;
         private TextBox txtTaDate;
@@ -24,6 +24,9 @@ namespace Solnotia.UserControls
         private Button btnSave;
         private Button btnClose;
 
+        /// <summary>
+        /// Static, so all frmSchedule instances share this value.
+        /// </summary>
         public static string ConnectionString { get; set; }
 
 
@@ -96,7 +99,7 @@ namespace Solnotia.UserControls
         private void btnClose_Click(object sender, EventArgs e)
         {
             UC_Dashboard ud = new UC_Dashboard();
-            UserControls.MyGeneralClass.AddControlToPanel(ud, (FormMain)this.ParentForm);
+            MyGeneralClass.AddControlToPanel(ud, (FormMain)this.ParentForm);
 
         }
 

@@ -7,6 +7,9 @@ namespace Solnotia.UserControls
 {
     public partial class frmSetup : Form
     {
+        /// <summary>
+        /// Static, so one value is shared by all instances.
+        /// </summary>
         public static string ConnectionString
         { get; set; }
         frmF1 myF1 = new frmF1();

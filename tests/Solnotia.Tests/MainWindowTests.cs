@@ -1,0 +1,33 @@
+using System.Linq;
+using System.Windows.Forms;
+using Solnotia.UserControls;
+using Xunit;
+
+namespace Solnotia.Tests
+{
+    /// <summary>Jobs 1 and 2: the main window starts on the dashboard; each menu button opens its screen.</summary>
+    public class MainWindowTests : Ui
+    {
+        static Form Screen(FormMain main) => main.MainPanel.Controls.OfType<Form>().Single();
+
+        [Fact]
+        public void StartsOnTheDashboardAndEachMenuButtonOpensItsScreen()
+        {
+            var main = Shown(new FormMain());
+            Assert.IsType<UC_Dashboard>(Screen(main));
+            Assert.True(Find<PictureBox>(main, "picLogoutOpen").Visible);
+
+            Click(main, "button2");
+            Assert.IsType<frmInvoice>(Screen(main));
+            Assert.Equal(Screen(main).Text, main.lblBroadCamp.Text);
+            Assert.Equal(Find<Button>(main, "button2").Top, Find<PictureBox>(main, "picLogoutOpen").Top);
+            Click(main, "button3");
+            Assert.IsType<frmSodor>(Screen(main));
+            Click(main, "button4");
+            Assert.IsType<frmMoghayerat>(Screen(main));
+            Click(main, "btnDashboard");
+            Assert.IsType<UC_Dashboard>(Screen(main));
+            main.Close();
+        }
+    }
+}

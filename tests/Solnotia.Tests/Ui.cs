@@ -1,0 +1,63 @@
+extern alias app;
+using System;
+using System.Windows.Forms;
+using Xunit;
+using SqlConnection = app::System.Data.SqlClient.SqlConnection;
+using SqlCommand = app::System.Data.SqlClient.SqlCommand;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Solnotia.Tests
+{
+    /// <summary>
+    /// What every test starts from: the connection string filled as Program.Main fills it, the
+    /// dialogs answered, and a user's ways of working a form (typing, clicking, leaving a box).
+    /// </summary>
+    public abstract class Ui
+    {
+        static Ui()
+        {
+            if (FormMain.ConnecTionStringDakheli.Contains("{0}"))
+                FormMain.ConnecTionStringDakheli = string.Format(FormMain.ConnecTionStringDakheli, "127.0.0.1");
+        }
+
+        protected Ui() => Dialogs.Reset();
+
+        protected static T Find<T>(Control root, string name) where T : Control => Dialogs.Find<T>(root, name);
+
+        protected static void Type(Control root, string name, string text) => Find<Control>(root, name).Text = text;
+
+        protected static void Click(Control root, string name)
+        {
+            Find<Button>(root, name).PerformClick();
+            Dialogs.Pump(50);
+        }
+
+        /// <summary>Focuses the box, then moves on, so that its Leave handler runs.</summary>
+        protected static void Leave(Form form, string name)
+        {
+            var box = Find<Control>(form, name);
+            form.ActiveControl = box;
+            form.SelectNextControl(box, true, true, true, true);
+            Dialogs.Pump(50);
+        }
+
+        protected static T Shown<T>(T form) where T : Form
+        {
+            form.Show();
+            Dialogs.Pump();
+            return form;
+        }
+
+        protected static string Field(string from, string field, string where) => MyGeneralClass.fn_GetField(from, field, where);
+
+        protected static void Exec(string sql)
+        {
+            using (var conn = new SqlConnection(FormMain.ConnecTionStringDakheli))
+            {
+                conn.Open();
+                new SqlCommand(sql, conn).ExecuteNonQuery();
+            }
+        }
+    }
+}
