@@ -80,7 +80,7 @@ namespace Solnotia
             frm.sTaDate = sTaDate;
             frm.rbNotSend.Checked = true;
             frm.btnSend_Click(this, e);
-            lblBroadCamp.Text = frm.sSendScheduleMsg;
+            if (frm.sSendScheduleMsg != null) lblBroadCamp.Text = frm.sSendScheduleMsg;
             frm.Dispose();
             bSendSchedule = false;
         }

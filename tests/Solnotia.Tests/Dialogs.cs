@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
@@ -18,7 +17,7 @@ namespace Solnotia.Tests
         public static readonly Queue<DialogResult> Replies = new Queue<DialogResult>();
         public static readonly Queue<Action<Form>> Forms = new Queue<Action<Form>>();
         static Timer timer;
-        static bool busy;
+        static readonly HashSet<Form> handling = new HashSet<Form>();
 
         public static void Reset()
         {
@@ -31,27 +30,25 @@ namespace Solnotia.Tests
 
         static void Tick(object sender, EventArgs e)
         {
-            if (busy) return;
-            busy = true;
+            Form f = null;
+            foreach (Form open in Application.OpenForms)
+                if (open.Modal && open.Visible && !handling.Contains(open)) f = open;
+            if (f == null) return;
+            handling.Add(f);
             try
             {
-                foreach (Form f in new ArrayList(Application.OpenForms))
+                var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null)
                 {
-                    if (!f.Modal || !f.Visible) continue;
-                    var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null)
-                    {
-                        Messages.Add((string)text.GetValue(f));
-                        var buttons = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
-                        var yesNo = buttons != null && buttons.GetValue(f).ToString().Contains("Yes");
-                        f.DialogResult = Replies.Count > 0 ? Replies.Dequeue() : yesNo ? DialogResult.Yes : DialogResult.OK;
-                    }
-                    else if (Forms.Count > 0) Forms.Dequeue()(f);
-                    else f.Close();
-                    break;
+                    Messages.Add((string)text.GetValue(f));
+                    var buttons = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+                    var yesNo = buttons != null && buttons.GetValue(f).ToString().Contains("Yes");
+                    f.DialogResult = Replies.Count > 0 ? Replies.Dequeue() : yesNo ? DialogResult.Yes : DialogResult.OK;
                 }
+                else if (Forms.Count > 0) Forms.Dequeue()(f);
+                else f.Close();
             }
-            finally { busy = false; }
+            finally { handling.Remove(f); }
         }
 
         /// <summary>Pumps the message loop for a while so that queued events and answers run.</summary>

@@ -1,5 +1,6 @@
 extern alias app;
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using SqlConnection = app::System.Data.SqlClient.SqlConnection;
@@ -25,6 +26,9 @@ namespace Solnotia.Tests
 
         protected static T Find<T>(Control root, string name) where T : Control => Dialogs.Find<T>(root, name);
 
+        /// <summary>A component of the form's designer (a tool tip, a menu), which has no place among its controls.</summary>
+        protected static T Part<T>(Form form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+
         protected static void Type(Control root, string name, string text) => Find<Control>(root, name).Text = text;
 
         protected static void Click(Control root, string name)
@@ -40,6 +44,24 @@ namespace Solnotia.Tests
             form.ActiveControl = box;
             form.SelectNextControl(box, true, true, true, true);
             Dialogs.Pump(50);
+        }
+
+        /// <summary>Raises a control's event the way its input does, e.g. OnKeyDown or OnDoubleClick.</summary>
+        protected static void Raise(Control c, string on, EventArgs e)
+        {
+            c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+            Dialogs.Pump(50);
+        }
+
+        protected static void Key(Control root, string name, Keys key) => Raise(Find<Control>(root, name), "OnKeyDown", new KeyEventArgs(key));
+
+        protected static void DoubleClick(Control root, string name) => Raise(Find<Control>(root, name), "OnDoubleClick", EventArgs.Empty);
+
+        /// <summary>Double-clicks a grid's row as the user does: the row becomes current first.</summary>
+        protected static void DoubleClickRow(DataGridView grid, int row)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[System.Linq.Enumerable.First(System.Linq.Enumerable.Cast<DataGridViewColumn>(grid.Columns), c => c.Visible).Index];
+            Raise(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row));
         }
 
         protected static T Shown<T>(T form) where T : Form

@@ -126,7 +126,7 @@ namespace Solnotia.UserControls
 
         /// <summary>
         /// Opens the invoice of the row in frmInvoice inside the main panel and loads it by its
-        /// number the way the user does: the number typed, then the focus moving on.
+        /// number, as leaving its number box does.
         /// </summary>
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -134,8 +134,7 @@ namespace Solnotia.UserControls
             frmInvoice frm = new frmInvoice();
             MyGeneralClass.AddControlToPanel(frm, (FormMain)ParentForm);
             frm.txtinno.Text = dataGridView1.Rows[e.RowIndex].Cells["inno"].Value.ToString();
-            frm.txtinno.Focus();
-            frm.SelectNextControl(frm.txtinno, true, true, true, true);
+            frm.txtinno_Leave(sender, e);
         }
 
         /// <summary>

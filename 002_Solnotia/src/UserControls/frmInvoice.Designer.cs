@@ -268,8 +268,6 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.btnIrTax = new System.Windows.Forms.Button();
             this.label11 = new System.Windows.Forms.Label();
             this.cmbsetm = new System.Windows.Forms.ComboBox();
-            this.label12 = new System.Windows.Forms.Label();
-            this.txttorv = new System.Windows.Forms.TextBox();
             this.label13 = new System.Windows.Forms.Label();
             this.txtcrn = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
@@ -286,6 +284,8 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.txtID = new System.Windows.Forms.TextBox();
             this.label35 = new System.Windows.Forms.Label();
             this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+            this.label12 = new System.Windows.Forms.Label();
+            this.txttorv = new System.Windows.Forms.TextBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
             this.label18 = new System.Windows.Forms.Label();
@@ -312,12 +312,12 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
             this.label25 = new System.Windows.Forms.Label();
             this.txttprdis = new System.Windows.Forms.TextBox();
-            this.label26 = new System.Windows.Forms.Label();
-            this.txttdis = new System.Windows.Forms.TextBox();
             this.label27 = new System.Windows.Forms.Label();
             this.txtcap = new System.Windows.Forms.TextBox();
             this.label29 = new System.Windows.Forms.Label();
             this.txtinsp = new System.Windows.Forms.TextBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.txttdis = new System.Windows.Forms.TextBox();
             this.label30 = new System.Windows.Forms.Label();
             this.txttadis = new System.Windows.Forms.TextBox();
             this.label31 = new System.Windows.Forms.Label();
@@ -391,7 +391,7 @@ $@"where HeaderInNo = @HeaderInNo ");
             // btnNew
             // 
             this.btnNew.AutoSize = true;
-            this.btnNew.MinimumSize = new System.Drawing.Size(70, 30);
+            this.btnNew.MinimumSize = new System.Drawing.Size(64, 30);
             this.btnNew.Name = "btnNew";
             this.btnNew.Text = "جدید";
             this.btnNew.UseVisualStyleBackColor = true;
@@ -400,7 +400,7 @@ $@"where HeaderInNo = @HeaderInNo ");
             // btnNewInno
             // 
             this.btnNewInno.AutoSize = true;
-            this.btnNewInno.MinimumSize = new System.Drawing.Size(70, 30);
+            this.btnNewInno.MinimumSize = new System.Drawing.Size(64, 30);
             this.btnNewInno.Name = "btnNewInno";
             this.btnNewInno.Text = "شماره جدید";
             this.btnNewInno.UseVisualStyleBackColor = true;
@@ -409,7 +409,7 @@ $@"where HeaderInNo = @HeaderInNo ");
             // btnSave
             // 
             this.btnSave.AutoSize = true;
-            this.btnSave.MinimumSize = new System.Drawing.Size(70, 30);
+            this.btnSave.MinimumSize = new System.Drawing.Size(64, 30);
             this.btnSave.Name = "btnSave";
             this.btnSave.Tag = "ذخیره-جدید";
             this.btnSave.Text = "ذخیره-جدید";
@@ -419,7 +419,7 @@ $@"where HeaderInNo = @HeaderInNo ");
             // btnDelete
             // 
             this.btnDelete.AutoSize = true;
-            this.btnDelete.MinimumSize = new System.Drawing.Size(70, 30);
+            this.btnDelete.MinimumSize = new System.Drawing.Size(64, 30);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Text = "حذف";
             this.btnDelete.UseVisualStyleBackColor = true;
@@ -428,16 +428,16 @@ $@"where HeaderInNo = @HeaderInNo ");
             // btnGetTaxId
             // 
             this.btnGetTaxId.AutoSize = true;
-            this.btnGetTaxId.MinimumSize = new System.Drawing.Size(70, 30);
+            this.btnGetTaxId.MinimumSize = new System.Drawing.Size(64, 30);
             this.btnGetTaxId.Name = "btnGetTaxId";
-            this.btnGetTaxId.Text = "محاسبه شناسه مالیاتی";
+            this.btnGetTaxId.Text = "شناسه مالیاتی";
             this.btnGetTaxId.UseVisualStyleBackColor = true;
             this.btnGetTaxId.Click += new System.EventHandler(this.btnGetTaxId_Click);
             // 
             // btnSendIn
             // 
             this.btnSendIn.AutoSize = true;
-            this.btnSendIn.MinimumSize = new System.Drawing.Size(70, 30);
+            this.btnSendIn.MinimumSize = new System.Drawing.Size(64, 30);
             this.btnSendIn.Name = "btnSendIn";
             this.btnSendIn.Text = "ارسال به سامانه";
             this.btnSendIn.UseVisualStyleBackColor = true;
@@ -446,7 +446,7 @@ $@"where HeaderInNo = @HeaderInNo ");
             // button7
             // 
             this.button7.AutoSize = true;
-            this.button7.MinimumSize = new System.Drawing.Size(70, 30);
+            this.button7.MinimumSize = new System.Drawing.Size(64, 30);
             this.button7.Name = "button7";
             this.button7.Text = "استعلام وضعیت";
             this.button7.UseVisualStyleBackColor = true;
@@ -455,16 +455,16 @@ $@"where HeaderInNo = @HeaderInNo ");
             // btnPrint
             // 
             this.btnPrint.AutoSize = true;
-            this.btnPrint.MinimumSize = new System.Drawing.Size(70, 30);
+            this.btnPrint.MinimumSize = new System.Drawing.Size(64, 30);
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Text = "پیش نمایش چاپ";
+            this.btnPrint.Text = "چاپ";
             this.btnPrint.UseVisualStyleBackColor = true;
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             // 
             // btnClose
             // 
             this.btnClose.AutoSize = true;
-            this.btnClose.MinimumSize = new System.Drawing.Size(70, 30);
+            this.btnClose.MinimumSize = new System.Drawing.Size(64, 30);
             this.btnClose.Name = "btnClose";
             this.btnClose.Text = "لیست صورتحسابها";
             this.btnClose.UseVisualStyleBackColor = true;
@@ -473,7 +473,7 @@ $@"where HeaderInNo = @HeaderInNo ");
             // button5
             // 
             this.button5.AutoSize = true;
-            this.button5.MinimumSize = new System.Drawing.Size(70, 30);
+            this.button5.MinimumSize = new System.Drawing.Size(64, 30);
             this.button5.Name = "button5";
             this.button5.Text = "بستن";
             this.button5.UseVisualStyleBackColor = true;
@@ -514,15 +514,13 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.tableLayoutPanel3.Controls.Add(this.label9, 1, 0);
             this.tableLayoutPanel3.Controls.Add(this.cmbins, 0, 0);
             this.tableLayoutPanel3.Controls.Add(this.label2, 11, 1);
-            this.tableLayoutPanel3.Controls.Add(this.txttaxid, 9, 1);
-            this.tableLayoutPanel3.Controls.Add(this.lbl_TaxIdStat, 8, 1);
-            this.tableLayoutPanel3.Controls.Add(this.label10, 7, 1);
-            this.tableLayoutPanel3.Controls.Add(this.txtirtaxid, 5, 1);
-            this.tableLayoutPanel3.Controls.Add(this.btnIrTax, 4, 1);
-            this.tableLayoutPanel3.Controls.Add(this.label11, 3, 1);
-            this.tableLayoutPanel3.Controls.Add(this.cmbsetm, 2, 1);
-            this.tableLayoutPanel3.Controls.Add(this.label12, 1, 1);
-            this.tableLayoutPanel3.Controls.Add(this.txttorv, 0, 1);
+            this.tableLayoutPanel3.Controls.Add(this.txttaxid, 8, 1);
+            this.tableLayoutPanel3.Controls.Add(this.lbl_TaxIdStat, 7, 1);
+            this.tableLayoutPanel3.Controls.Add(this.label10, 6, 1);
+            this.tableLayoutPanel3.Controls.Add(this.txtirtaxid, 3, 1);
+            this.tableLayoutPanel3.Controls.Add(this.btnIrTax, 2, 1);
+            this.tableLayoutPanel3.Controls.Add(this.label11, 1, 1);
+            this.tableLayoutPanel3.Controls.Add(this.cmbsetm, 0, 1);
             this.tableLayoutPanel3.Controls.Add(this.label13, 11, 2);
             this.tableLayoutPanel3.Controls.Add(this.txtcrn, 10, 2);
             this.tableLayoutPanel3.Controls.Add(this.label6, 9, 2);
@@ -539,6 +537,8 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.tableLayoutPanel3.Controls.Add(this.txtID, 10, 3);
             this.tableLayoutPanel3.Controls.Add(this.label35, 9, 3);
             this.tableLayoutPanel3.Controls.Add(this.numericUpDown1, 8, 3);
+            this.tableLayoutPanel3.Controls.Add(this.label12, 7, 3);
+            this.tableLayoutPanel3.Controls.Add(this.txttorv, 6, 3);
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
@@ -623,6 +623,7 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.cmbinp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.cmbinp.Items.AddRange(new object[] { "انتخاب کنید", "1 -فروش", "2 -فروش ارز", "3 -طلا، جواهر و پلاتین", "4 -پیمانکاری", "5 -قبوض خدماتی", "6 -بلیط هواپیما", "7 -فروش با پرداخت الکترونیکی", "8 -بارنامه", "9 -الگوی نهم", "10 -الگوی دهم", "11 -الگوی یازدهم", "12 -الگوی دوازدهم", "13 -الگوی سیزدهم" });
             this.cmbinp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbinp.DropDownWidth = 220;
             this.cmbinp.FormattingEnabled = true;
             this.cmbinp.Name = "cmbinp";
             this.cmbinp.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -658,8 +659,8 @@ $@"where HeaderInNo = @HeaderInNo ");
             // 
             this.txttaxid.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.txttaxid.Name = "txttaxid";
-            this.txttaxid.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.tableLayoutPanel3.SetColumnSpan(this.txttaxid, 2);
+            this.txttaxid.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.tableLayoutPanel3.SetColumnSpan(this.txttaxid, 3);
             this.txttaxid.TextChanged += new System.EventHandler(this.txttaxid_TextChanged);
             // 
             // lbl_TaxIdStat
@@ -682,8 +683,8 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.txtirtaxid.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.txtirtaxid.Name = "txtirtaxid";
             this.txtirtaxid.ReadOnly = true;
-            this.txtirtaxid.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.tableLayoutPanel3.SetColumnSpan(this.txtirtaxid, 2);
+            this.txtirtaxid.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.tableLayoutPanel3.SetColumnSpan(this.txtirtaxid, 3);
             this.txtirtaxid.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtirtaxid_KeyPress);
             this.txtirtaxid.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtirtaxid_KeyUp);
             // 
@@ -712,21 +713,6 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.cmbsetm.Name = "cmbsetm";
             this.cmbsetm.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.cmbsetm.Tag = "+I";
-            // 
-            // label12
-            // 
-            this.label12.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label12.Name = "label12";
-            this.label12.Text = "ارزش ریالی کل";
-            this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // txttorv
-            // 
-            this.txttorv.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.txttorv.Name = "txttorv";
-            this.txttorv.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.txttorv.Tag = "$";
-            this.txttorv.TextChanged += new System.EventHandler(this.txt3ragham_TextChanged);
             // 
             // label13
             // 
@@ -837,6 +823,21 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.numericUpDown1.Name = "numericUpDown1";
             this.numericUpDown1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.numericUpDown1.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            // 
+            // label12
+            // 
+            this.label12.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.label12.Name = "label12";
+            this.label12.Text = "ارزش ریالی کل";
+            this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // txttorv
+            // 
+            this.txttorv.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.txttorv.Name = "txttorv";
+            this.txttorv.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.txttorv.Tag = "$";
+            this.txttorv.TextChanged += new System.EventHandler(this.txt3ragham_TextChanged);
             // 
             // groupBox3
             // 
@@ -984,7 +985,7 @@ $@"where HeaderInNo = @HeaderInNo ");
             // button4
             // 
             this.button4.AutoSize = true;
-            this.button4.MinimumSize = new System.Drawing.Size(70, 30);
+            this.button4.MinimumSize = new System.Drawing.Size(64, 30);
             this.button4.Name = "button4";
             this.button4.Text = "افزودن ردیف";
             this.button4.UseVisualStyleBackColor = true;
@@ -1034,10 +1035,10 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel7, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.groupBox4, 0, 4);
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 6F));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 6F));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 6F));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 6F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 8F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 8F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 8F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 8F));
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 0F));
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 0F));
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1048,24 +1049,24 @@ $@"where HeaderInNo = @HeaderInNo ");
             // tableLayoutPanel7
             // 
             this.tableLayoutPanel7.ColumnCount = 10;
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 11F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 11F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 11F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 11F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 11F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 8F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 8F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 8F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 8F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 8F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12F));
             this.tableLayoutPanel7.Controls.Add(this.label25, 9, 0);
             this.tableLayoutPanel7.Controls.Add(this.txttprdis, 8, 0);
-            this.tableLayoutPanel7.Controls.Add(this.label26, 7, 0);
-            this.tableLayoutPanel7.Controls.Add(this.txttdis, 6, 0);
-            this.tableLayoutPanel7.Controls.Add(this.label27, 5, 0);
-            this.tableLayoutPanel7.Controls.Add(this.txtcap, 4, 0);
-            this.tableLayoutPanel7.Controls.Add(this.label29, 3, 0);
-            this.tableLayoutPanel7.Controls.Add(this.txtinsp, 2, 0);
+            this.tableLayoutPanel7.Controls.Add(this.label27, 7, 0);
+            this.tableLayoutPanel7.Controls.Add(this.txtcap, 6, 0);
+            this.tableLayoutPanel7.Controls.Add(this.label29, 5, 0);
+            this.tableLayoutPanel7.Controls.Add(this.txtinsp, 4, 0);
+            this.tableLayoutPanel7.Controls.Add(this.label26, 3, 0);
+            this.tableLayoutPanel7.Controls.Add(this.txttdis, 2, 0);
             this.tableLayoutPanel7.Controls.Add(this.label30, 1, 0);
             this.tableLayoutPanel7.Controls.Add(this.txttadis, 0, 0);
             this.tableLayoutPanel7.Controls.Add(this.label31, 9, 1);
@@ -1078,8 +1079,8 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.tableLayoutPanel7.Controls.Add(this.txttvop, 2, 1);
             this.tableLayoutPanel7.Controls.Add(this.label34, 1, 1);
             this.tableLayoutPanel7.Controls.Add(this.txttbill, 0, 1);
-            this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
-            this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
+            this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel7.Name = "tableLayoutPanel7";
@@ -1102,21 +1103,6 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.txttprdis.Tag = "$";
             this.txttprdis.TextChanged += new System.EventHandler(this.txt3ragham_TextChanged);
             this.txttprdis.TextChanged += new System.EventHandler(this.txttprdis_TextChanged);
-            // 
-            // label26
-            // 
-            this.label26.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.label26.Name = "label26";
-            this.label26.Text = "مجموع تخفیفات";
-            this.label26.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // txttdis
-            // 
-            this.txttdis.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.txttdis.Name = "txttdis";
-            this.txttdis.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.txttdis.Tag = "$";
-            this.txttdis.TextChanged += new System.EventHandler(this.txt3ragham_TextChanged);
             // 
             // label27
             // 
@@ -1148,6 +1134,21 @@ $@"where HeaderInNo = @HeaderInNo ");
             this.txtinsp.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtinsp.Tag = "$";
             this.txtinsp.TextChanged += new System.EventHandler(this.txt3ragham_TextChanged);
+            // 
+            // label26
+            // 
+            this.label26.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.label26.Name = "label26";
+            this.label26.Text = "مجموع تخفیفات";
+            this.label26.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // txttdis
+            // 
+            this.txttdis.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.txttdis.Name = "txttdis";
+            this.txttdis.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.txttdis.Tag = "$";
+            this.txttdis.TextChanged += new System.EventHandler(this.txt3ragham_TextChanged);
             // 
             // label30
             // 
@@ -1344,8 +1345,6 @@ $@"where HeaderInNo = @HeaderInNo ");
         private System.Windows.Forms.Button btnIrTax;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.ComboBox cmbsetm;
-        private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.TextBox txttorv;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.TextBox txtcrn;
         private System.Windows.Forms.Label label6;
@@ -1362,6 +1361,8 @@ $@"where HeaderInNo = @HeaderInNo ");
         private System.Windows.Forms.TextBox txtID;
         private System.Windows.Forms.Label label35;
         private System.Windows.Forms.NumericUpDown numericUpDown1;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.TextBox txttorv;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
         private System.Windows.Forms.Label label18;
@@ -1388,12 +1389,12 @@ $@"where HeaderInNo = @HeaderInNo ");
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel7;
         private System.Windows.Forms.Label label25;
         private System.Windows.Forms.TextBox txttprdis;
-        private System.Windows.Forms.Label label26;
-        private System.Windows.Forms.TextBox txttdis;
         private System.Windows.Forms.Label label27;
         private System.Windows.Forms.TextBox txtcap;
         private System.Windows.Forms.Label label29;
         private System.Windows.Forms.TextBox txtinsp;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.TextBox txttdis;
         private System.Windows.Forms.Label label30;
         private System.Windows.Forms.TextBox txttadis;
         private System.Windows.Forms.Label label31;

@@ -318,11 +318,15 @@ namespace Solnotia.UserControls
         public void txtinno_Leave(object sender, EventArgs e)
         {
             myF1.fn_ShowData(sT_V_Header, 0, "inno = '" + txtinno.Text.Replace("'", "''") + "'");
+            bool bNew = btnSave.Tag.ToString().Contains("جدید");
             int iInno;
             int.TryParse(txtinno.Text, out iInno);
-            s_Temp_inno = btnSave.Tag.ToString().Contains("جدید") ? (iTemp + iInno).ToString() : null;
+            s_Temp_inno = bNew ? (iTemp + iInno).ToString() : null;
+            // A new invoice has no row id yet; the database gives it one on insert.
+            if (bNew)
+                txtID.Text = "";
             fn_ShowBody();
-            if (btnSave.Tag.ToString().Contains("جدید"))
+            if (bNew)
                 dataGridView2.DataSource = myF1.fn_Show_List("tmpPayMent", 0, "HeaderInNo = '" + txtinno.Text.Replace("'", "''") + "'", "order by 1,2", "", "*");
             else
                 dataGridView2.DataSource = myF1.fn_Show_List("tbl_PayMent", 0, "HeaderInNo = '" + txtinno.Text.Replace("'", "''") + "'", "order by 2,3,1", "", "*");
