@@ -34,21 +34,29 @@ namespace Solnotia.Tests
             foreach (Form open in Application.OpenForms)
                 if (open.Modal && open.Visible && !handling.Contains(open)) f = open;
             if (f == null) return;
-            handling.Add(f);
-            try
+            var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (text != null)
             {
-                var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                if (text != null)
-                {
-                    Messages.Add((string)text.GetValue(f));
-                    var buttons = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
-                    var yesNo = buttons != null && buttons.GetValue(f).ToString().Contains("Yes");
-                    f.DialogResult = Replies.Count > 0 ? Replies.Dequeue() : yesNo ? DialogResult.Yes : DialogResult.OK;
-                }
-                else if (Forms.Count > 0) Forms.Dequeue()(f);
-                else f.Close();
+                Messages.Add((string)text.GetValue(f));
+                var buttons = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+                var yesNo = buttons != null && buttons.GetValue(f).ToString().Contains("Yes");
+                f.DialogResult = Replies.Count > 0 ? Replies.Dequeue() : yesNo ? DialogResult.Yes : DialogResult.OK;
+                return;
             }
-            finally { handling.Remove(f); }
+            // The form's own work runs outside this tick, so that the timer ticks again for the
+            // dialogs that it opens in turn.
+            handling.Add(f);
+            var act = Forms.Count > 0 ? Forms.Dequeue() : (Action<Form>)(x => x.Close());
+            f.BeginInvoke((Action)(() =>
+            {
+                try { act(f); }
+                catch (Exception ex)
+                {
+                    Messages.Add("! " + ex);
+                    f.Close();
+                }
+                finally { handling.Remove(f); }
+            }));
         }
 
         /// <summary>Pumps the message loop for a while so that queued events and answers run.</summary>
