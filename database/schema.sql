@@ -198,8 +198,20 @@ create table tbl_setupschedule (
 );
 
 -- The accounting system's views read by FormSendAzView; here over the program's own tables.
-create view view_header as select * from tbl_header;
-create view view_body as select * from tbl_body;
+-- Like the accounting system's views, they give every amount and code that the send reads, 0 where
+-- the program's row holds none.
+create view view_header as select id, inno, indatim, indati2m, inty, inp, ins, tob, bid, tinb, bpc, bbc, bpn,
+    crn, crnf, coalesce(tprdis, 0) tprdis, coalesce(tdis, 0) tdis, coalesce(tadis, 0) tadis,
+    coalesce(tvam, 0) tvam, coalesce(todam, 0) todam, coalesce(tbill, 0) tbill, coalesce(setm, 0) setm,
+    coalesce(cap, 0) cap, coalesce(insp, 0) insp, coalesce(tvop, 0) tvop, coalesce(tax17, 0) tax17,
+    taxid, irtaxid, cdcd, cdcn, tonw, tocv, torv, sendstat, senderror
+from tbl_header;
+create view view_body as select id, headerinno, bodyrow, sstid, sstt, mu, coalesce(am, 0) am,
+    coalesce(fee, 0) fee, cfee, cut, exr, coalesce(prdis, 0) prdis, coalesce(dis, 0) dis,
+    coalesce(adis, 0) adis, coalesce(vra, 0) vra, coalesce(vam, 0) vam, odt, odr, odam, olt, olr, olam,
+    consfee, spro, bros, tcpbs, coalesce(cop, 0) cop, coalesce(vop, 0) vop, bsrn,
+    coalesce(tsstam, 0) tsstam, nw, ssrv, sscv
+from tbl_body;
 create view view_payment as select * from tbl_payment;
 
 -- Send status of a tax id, from its rows in tbl_Result.
