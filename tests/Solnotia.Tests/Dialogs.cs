@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
@@ -58,6 +59,15 @@ namespace Solnotia.Tests
                 finally { handling.Remove(f); }
             }));
         }
+
+        /// <summary>Answers an open or save file dialog with this file, typed into its file name box.</summary>
+        public static Action<Form> ChooseFile(string path) => f =>
+        {
+            int i = 0;
+            foreach (Control c in f.Controls)
+                if (c.GetType() == typeof(ComboBox) && ++i == 2) c.Text = path;
+            ((Button)f.AcceptButton).PerformClick();
+        };
 
         /// <summary>Pumps the message loop for a while so that queued events and answers run.</summary>
         public static void Pump(int ms = 200)

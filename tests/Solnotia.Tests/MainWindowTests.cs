@@ -25,6 +25,13 @@ namespace Solnotia.Tests
             Assert.IsType<frmSodor>(Screen(main));
             Click(main, "button4");
             Assert.IsType<frmMoghayerat>(Screen(main));
+            Click(main, "button5");
+            Part<ToolStripMenuItem>(main, "tsmSetup").PerformClick();
+            Assert.IsType<frmSetup>(Screen(main));
+            Part<ToolStripMenuItem>(main, "tsmSchedule").PerformClick();
+            Assert.IsType<frmSchedule>(Screen(main));
+            Part<ToolStripMenuItem>(main, "tsmSendAzView").PerformClick();
+            Assert.IsType<FormSendAzView>(Screen(main));
             Click(main, "btnDashboard");
             Assert.IsType<UC_Dashboard>(Screen(main));
             main.Close();

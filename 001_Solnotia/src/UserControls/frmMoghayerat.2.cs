@@ -407,7 +407,7 @@ namespace Solnotia.UserControls
 
             SaveFileDialog SaveFileDialog1 = new SaveFileDialog();
             SaveFileDialog1.Filter = "Xls|*.xls";
-            SaveFileDialog1.FileName = "Zalnomex_Export_Ezharnameh";
+            SaveFileDialog1.FileName = "Export_Ezharnameh";
             if (SaveFileDialog1.ShowDialog() != DialogResult.OK)
                 return;
             MyGeneralClass.ExportGridToExcel(ref tmpGrid, SaveFileDialog1.FileName + (SaveFileDialog1.FileName.Contains(".xls") ? "" : ".xls"), false);
