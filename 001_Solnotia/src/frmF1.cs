@@ -9,5 +9,26 @@ namespace Solnotia
     /// </summary>
     public partial class frmF1 : Form
     {
+        bool bLoading;
+
+        /// <summary>
+        /// A pick hides the dialog; it is ended by its DialogResult instead, as hiding a modal form
+        /// does on Windows, since under Mono a dialog ended by Hide leaves the other windows
+        /// disabled. The Hide and Show of frmF1_Load stay as they are.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && !bLoading)
+                DialogResult = DialogResult.Cancel;
+            else
+                base.SetVisibleCore(value);
+        }
+
+        protected override void OnLoad(System.EventArgs e)
+        {
+            bLoading = true;
+            base.OnLoad(e);
+            bLoading = false;
+        }
     }
 }

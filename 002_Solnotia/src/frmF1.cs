@@ -443,8 +443,8 @@ namespace Solnotia
         private void frmF1_FormClosing(object sender, FormClosingEventArgs e)
         {
             MyGeneralClass.SaveDTGVLocation(dataGridView1 , (sSTGVariable == "" || sSTGVariable == null) ? sTable : sSTGVariable);
-            // A pick hides the form first; only a close by the user drops the current row.
-            if (e.CloseReason == CloseReason.UserClosing && Visible)
+            // A pick ends the dialog by its DialogResult; only a close by the user drops the current row.
+            if (e.CloseReason == CloseReason.UserClosing && DialogResult == DialogResult.None)
             {
                 dt_ret = null ;
                 dataGridView1.ClearSelection();

@@ -31,6 +31,7 @@ namespace Solnotia.Tests
                 DoubleClickRow(grid, grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CodeMeli"].Value.ToString() == "1234567890").Index);
             });
             Key(f, "txtbid", Keys.F1);
+            Assert.True(f.Enabled);
             Assert.Equal("1234567890", Find<TextBox>(f, "txtbid").Text);
             Assert.Equal("14001112223", Find<TextBox>(f, "txttinb").Text);
             Assert.EndsWith("خریدار آزمون", Find<GroupBox>(f, "groupBox3").Text);

@@ -18,6 +18,7 @@ namespace Solnotia.Tests
             Type(f, "txtAzSaat", "00:00");
             Type(f, "txtTaSaat", "23:59");
             Find<CheckBox>(f, "chbStartAuto").Checked = true;
+            Find<CheckBox>(f, "chbRunSP").Checked = false;
             Click(f, "btnSave");
             Assert.Contains("ذخیره انجام شد", Dialogs.Messages);
             f.Close();
