@@ -57,85 +57,16 @@ namespace Solnotia.UserControls
             if (f4 != null)
                 bNewIn = Convert.ToString(f4.Controls.Find("btnSave", true).FirstOrDefault()?.Tag).Contains("جدید");
             if (txtPayMentRow.Text == "") return;
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
-            using (SqlCommand cmd = new SqlCommand("select * from " + sTable + " where HeaderInNo=@HeaderInNo and PayMentRow=@PayMentRow", conn))
-            {
-                cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
-                cmd.Parameters.AddWithValue("@PayMentRow", int.Parse(txtPayMentRow.Text));
-                DataTable dt = new DataTable();
-                try
-                {
-                    new SqlDataAdapter(cmd).Fill(dt);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show("اشکال در نمایش داده ." + "\n\n" + ex.Message);
-                }
-                if (dt.Rows.Count == 0) return;
-                foreach (DataColumn column in dt.Columns)
-                {
-                    TextBox tx = Controls.Find("txt" + column.ColumnName, true).FirstOrDefault() as TextBox;
-                    if (tx != null) tx.Text = dt.Rows[0][column].ToString();
-                }
-                // The payment method's code is its index in the list.
-                cmbPmt.SelectedIndex = dt.Rows[0]["Pmt"] == DBNull.Value ? 0 : Convert.ToInt32(dt.Rows[0]["Pmt"]);
-            }
+            DataRow row = frmBody.fn_LoadRow(this, ConnectionString, sTable, "PayMentRow", txtHeaderInNo, txtPayMentRow);
+            // The payment method's code is its index in the list.
+            if (row != null)
+                cmbPmt.SelectedIndex = row["Pmt"] == DBNull.Value ? 0 : Convert.ToInt32(row["Pmt"]);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
-            {
-                try
-                {
-                    conn.Open();
-                    SqlCommand cmd = new SqlCommand("select count(*) from " + sTable + " where HeaderInNo=@HeaderInNo and PayMentRow=@PayMentRow", conn);
-                    cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
-                    cmd.Parameters.AddWithValue("@PayMentRow", txtPayMentRow.Text == "" ? 0 : int.Parse(txtPayMentRow.Text));
-                    bool bInsert = Convert.ToInt32(cmd.ExecuteScalar()) == 0;
-                    if (bInsert)
-                    {
-                        // A new payment takes the next row number of its invoice.
-                        cmd = new SqlCommand("select isnull(max(PayMentRow),0)+1 from " + sTable + " where HeaderInNo=@HeaderInNo", conn);
-                        cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
-                        txtPayMentRow.Text = Convert.ToInt32(cmd.ExecuteScalar()).ToString();
-                    }
-
-                    DataTable dt = new DataTable();
-                    new SqlDataAdapter(new SqlCommand("select * from " + sTable + " where 1=0", conn)).Fill(dt);
-                    string sFields = "", sValues = "", sSet = "";
-                    cmd = new SqlCommand("", conn);
-                    foreach (DataColumn column in dt.Columns)
-                    {
-                        TextBox tx = Controls.Find("txt" + column.ColumnName, true).FirstOrDefault() as TextBox;
-                        object value;
-                        if (tx != null)
-                            value = column.DataType == typeof(string) ? tx.Text
-                                : tx.Text == "" ? DBNull.Value : Convert.ChangeType(tx.Text.Replace(",", ""), column.DataType);
-                        else if (column.ColumnName.ToLower() == "pmt")
-                            value = cmbPmt.SelectedIndex > 0 ? cmbPmt.SelectedIndex : DBNull.Value;
-                        else continue;
-                        sFields += (sFields == "" ? "" : ",") + column.ColumnName;
-                        sValues += (sValues == "" ? "" : ",") + "@" + column.ColumnName;
-                        sSet += (sSet == "" ? "" : ",") + column.ColumnName + "=@" + column.ColumnName;
-                        cmd.Parameters.AddWithValue("@" + column.ColumnName, value);
-                    }
-                    if (bInsert)
-                        cmd.CommandText = "insert into " + sTable + " (" + sFields + ") values (" + sValues + ")";
-                    else
-                    {
-                        cmd.CommandText = "update " + sTable + " set " + sSet + " where HeaderInNo=@KeyHeaderInNo and PayMentRow=@KeyPayMentRow";
-                        cmd.Parameters.AddWithValue("@KeyHeaderInNo", txtHeaderInNo.Text);
-                        cmd.Parameters.AddWithValue("@KeyPayMentRow", int.Parse(txtPayMentRow.Text));
-                    }
-                    cmd.ExecuteNonQuery();
-                    this.Close();
-                }
-                catch (Exception er)
-                {
-                    MessageBox.Show("خطا در ذخیره سازی : \n " + er.Message);
-                }
-            }
+            frmBody.fn_SaveRow(this, ConnectionString, sTable, "PayMentRow", txtHeaderInNo, txtPayMentRow,
+                column => column.ColumnName.ToLower() != "pmt" ? null : cmbPmt.SelectedIndex > 0 ? cmbPmt.SelectedIndex : DBNull.Value);
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -144,23 +75,8 @@ namespace Solnotia.UserControls
             DialogResult s = FarsiMessageBox.MessageBox.Show("حذف پرداخت ",
             "آیا میخواهید پرداخت ردیف  " + txtPayMentRow.Text + "  را حذف کنید؟", FarsiMessageBox.MessageBox.Buttons.YesNo,
             FarsiMessageBox.MessageBox.Icons.Question);
-            if (s != DialogResult.Yes) return;
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
-            using (SqlCommand cmd = new SqlCommand("delete from " + sTable + " where HeaderInNo=@HeaderInNo and PayMentRow=@PayMentRow", conn))
-            {
-                cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
-                cmd.Parameters.AddWithValue("@PayMentRow", int.Parse(txtPayMentRow.Text));
-                try
-                {
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
-                    this.Close();
-                }
-                catch (Exception exc)
-                {
-                    MessageBox.Show("اشکال در حذف داده ها \n" + exc.Message);
-                }
-            }
+            if (s == DialogResult.Yes)
+                frmBody.fn_DeleteRow(this, ConnectionString, sTable, "PayMentRow", txtHeaderInNo, txtPayMentRow);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

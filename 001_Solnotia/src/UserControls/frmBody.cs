@@ -55,11 +55,20 @@ namespace Solnotia.UserControls
         private void frmBody_Load(object sender, EventArgs e)
         {
             if (txtBodyRow.Text == "") return;
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
-            using (SqlCommand cmd = new SqlCommand("select * from " + sTable + " where HeaderInNo=@HeaderInNo and BodyRow=@BodyRow", conn))
+            fn_LoadRow(this, ConnectionString, sTable, "BodyRow", txtHeaderInNo, txtBodyRow);
+        }
+
+        /// <summary>
+        /// Reads the row of table whose HeaderInNo and row column hold the dialog's numbers into the
+        /// dialog's boxes txt&lt;column&gt;; returns it, or null when there is none.
+        /// </summary>
+        internal static DataRow fn_LoadRow(Form f, string sConn, string sTable, string sRowColumn, TextBox txtHeader, TextBox txtRow)
+        {
+            using (SqlConnection conn = new SqlConnection(sConn))
+            using (SqlCommand cmd = new SqlCommand("select * from " + sTable + " where HeaderInNo=@HeaderInNo and " + sRowColumn + "=@Row", conn))
             {
-                cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
-                cmd.Parameters.AddWithValue("@BodyRow", int.Parse(txtBodyRow.Text));
+                cmd.Parameters.AddWithValue("@HeaderInNo", txtHeader.Text);
+                cmd.Parameters.AddWithValue("@Row", int.Parse(txtRow.Text));
                 DataTable dt = new DataTable();
                 try
                 {
@@ -69,12 +78,13 @@ namespace Solnotia.UserControls
                 {
                     MessageBox.Show("اشکال در نمایش داده ." + "\n\n" + ex.Message);
                 }
-                if (dt.Rows.Count == 0) return;
+                if (dt.Rows.Count == 0) return null;
                 foreach (DataColumn column in dt.Columns)
                 {
-                    TextBox tx = Controls.Find("txt" + column.ColumnName, true).FirstOrDefault() as TextBox;
+                    TextBox tx = f.Controls.Find("txt" + column.ColumnName, true).FirstOrDefault() as TextBox;
                     if (tx != null) tx.Text = dt.Rows[0][column].ToString();
                 }
+                return dt.Rows[0];
             }
         }
 
@@ -120,21 +130,31 @@ namespace Solnotia.UserControls
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            fn_SaveRow(this, ConnectionString, sTable, "BodyRow", txtHeaderInNo, txtBodyRow, column => null);
+        }
+
+        /// <summary>
+        /// Saves the dialog's row to table: inserted under the next row number of its invoice when no
+        /// row has its number, else updated. A column takes the box txt&lt;column&gt;, or what
+        /// fn_Other gives for it when there is no such box (null leaves it out). Closes the dialog.
+        /// </summary>
+        internal static void fn_SaveRow(Form f, string sConn, string sTable, string sRowColumn, TextBox txtHeader, TextBox txtRow, Func<DataColumn, object> fn_Other)
+        {
+            using (SqlConnection conn = new SqlConnection(sConn))
             {
                 try
                 {
                     conn.Open();
-                    SqlCommand cmd = new SqlCommand("select count(*) from " + sTable + " where HeaderInNo=@HeaderInNo and BodyRow=@BodyRow", conn);
-                    cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
-                    cmd.Parameters.AddWithValue("@BodyRow", txtBodyRow.Text == "" ? 0 : int.Parse(txtBodyRow.Text));
+                    SqlCommand cmd = new SqlCommand("select count(*) from " + sTable + " where HeaderInNo=@HeaderInNo and " + sRowColumn + "=@Row", conn);
+                    cmd.Parameters.AddWithValue("@HeaderInNo", txtHeader.Text);
+                    cmd.Parameters.AddWithValue("@Row", txtRow.Text == "" ? 0 : int.Parse(txtRow.Text));
                     bool bInsert = Convert.ToInt32(cmd.ExecuteScalar()) == 0;
                     if (bInsert)
                     {
-                        // A new line takes the next row number of its invoice.
-                        cmd = new SqlCommand("select isnull(max(BodyRow),0)+1 from " + sTable + " where HeaderInNo=@HeaderInNo", conn);
-                        cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
-                        txtBodyRow.Text = Convert.ToInt32(cmd.ExecuteScalar()).ToString();
+                        // A new row takes the next row number of its invoice.
+                        cmd = new SqlCommand("select isnull(max(" + sRowColumn + "),0)+1 from " + sTable + " where HeaderInNo=@HeaderInNo", conn);
+                        cmd.Parameters.AddWithValue("@HeaderInNo", txtHeader.Text);
+                        txtRow.Text = Convert.ToInt32(cmd.ExecuteScalar()).ToString();
                     }
 
                     DataTable dt = new DataTable();
@@ -143,24 +163,26 @@ namespace Solnotia.UserControls
                     cmd = new SqlCommand("", conn);
                     foreach (DataColumn column in dt.Columns)
                     {
-                        TextBox tx = Controls.Find("txt" + column.ColumnName, true).FirstOrDefault() as TextBox;
-                        if (tx == null) continue;
+                        TextBox tx = f.Controls.Find("txt" + column.ColumnName, true).FirstOrDefault() as TextBox;
+                        object value = tx == null ? fn_Other(column)
+                            : column.DataType == typeof(string) ? tx.Text
+                            : tx.Text == "" ? DBNull.Value : Convert.ChangeType(tx.Text.Replace(",", ""), column.DataType);
+                        if (value == null) continue;
                         sFields += (sFields == "" ? "" : ",") + column.ColumnName;
                         sValues += (sValues == "" ? "" : ",") + "@" + column.ColumnName;
                         sSet += (sSet == "" ? "" : ",") + column.ColumnName + "=@" + column.ColumnName;
-                        cmd.Parameters.AddWithValue("@" + column.ColumnName, column.DataType == typeof(string) ? tx.Text
-                            : tx.Text == "" ? DBNull.Value : Convert.ChangeType(tx.Text.Replace(",", ""), column.DataType));
+                        cmd.Parameters.AddWithValue("@" + column.ColumnName, value);
                     }
                     if (bInsert)
                         cmd.CommandText = "insert into " + sTable + " (" + sFields + ") values (" + sValues + ")";
                     else
                     {
-                        cmd.CommandText = "update " + sTable + " set " + sSet + " where HeaderInNo=@KeyHeaderInNo and BodyRow=@KeyBodyRow";
-                        cmd.Parameters.AddWithValue("@KeyHeaderInNo", txtHeaderInNo.Text);
-                        cmd.Parameters.AddWithValue("@KeyBodyRow", int.Parse(txtBodyRow.Text));
+                        cmd.CommandText = "update " + sTable + " set " + sSet + " where HeaderInNo=@KeyHeaderInNo and " + sRowColumn + "=@KeyRow";
+                        cmd.Parameters.AddWithValue("@KeyHeaderInNo", txtHeader.Text);
+                        cmd.Parameters.AddWithValue("@KeyRow", int.Parse(txtRow.Text));
                     }
                     cmd.ExecuteNonQuery();
-                    this.Close();
+                    f.Close();
                 }
                 catch (Exception er)
                 {
@@ -175,17 +197,25 @@ namespace Solnotia.UserControls
             DialogResult s = FarsiMessageBox.MessageBox.Show("حذف ردیف ",
             "آیا میخواهید ردیف  " + txtBodyRow.Text + "  را حذف کنید؟", FarsiMessageBox.MessageBox.Buttons.YesNo,
             FarsiMessageBox.MessageBox.Icons.Question);
-            if (s != DialogResult.Yes) return;
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
-            using (SqlCommand cmd = new SqlCommand("delete from " + sTable + " where HeaderInNo=@HeaderInNo and BodyRow=@BodyRow", conn))
+            if (s == DialogResult.Yes)
+                fn_DeleteRow(this, ConnectionString, sTable, "BodyRow", txtHeaderInNo, txtBodyRow);
+        }
+
+        /// <summary>
+        /// Deletes the dialog's row from table and closes the dialog.
+        /// </summary>
+        internal static void fn_DeleteRow(Form f, string sConn, string sTable, string sRowColumn, TextBox txtHeader, TextBox txtRow)
+        {
+            using (SqlConnection conn = new SqlConnection(sConn))
+            using (SqlCommand cmd = new SqlCommand("delete from " + sTable + " where HeaderInNo=@HeaderInNo and " + sRowColumn + "=@Row", conn))
             {
-                cmd.Parameters.AddWithValue("@HeaderInNo", txtHeaderInNo.Text);
-                cmd.Parameters.AddWithValue("@BodyRow", int.Parse(txtBodyRow.Text));
+                cmd.Parameters.AddWithValue("@HeaderInNo", txtHeader.Text);
+                cmd.Parameters.AddWithValue("@Row", int.Parse(txtRow.Text));
                 try
                 {
                     conn.Open();
                     cmd.ExecuteNonQuery();
-                    this.Close();
+                    f.Close();
                 }
                 catch (Exception exc)
                 {
