@@ -247,6 +247,8 @@ namespace Solnotia
             f.TopLevel = false;
             f.FormBorderStyle = FormBorderStyle.None;
             f.Dock = DockStyle.Fill;
+            // The screen that leaves the panel is closed, so its FormClosing runs.
+            foreach (Form old in main.MainPanel.Controls.OfType<Form>().ToList()) old.Close();
             main.MainPanel.Controls.Clear();
             main.MainPanel.Controls.Add(f);
             main.lblBroadCamp.Text = f.Text;

@@ -79,13 +79,17 @@ namespace Solnotia.Tests
             {
                 Type(b, "txtSstid", "2720000114542");
                 Type(b, "txtAm", "1");
-                Type(b, "txtFee", "5000");
+                Type(b, "txtFee", "5000000");
                 Type(b, "txtDis", "1000");
-                Type(b, "txtOlam", "700");
+                Type(b, "txtConsfee", "400000");
+                Type(b, "txtSpro", "100000");
                 Click(b, "btnSave");
             });
             Click(f, "button4");
-            Assert.Equal("0", Find<TextBox>(f, "txttodam").Text);
+            Assert.Equal("500,000", Find<TextBox>(f, "txttodam").Text);
+            string inno = Find<TextBox>(f, "txtinno").Text;
+            Click(f, "btnSave");
+            Assert.Equal("500000", Field("tbl_Header", "cast(todam as int)", "inno='" + inno + "'"));
             f.Close();
         }
 

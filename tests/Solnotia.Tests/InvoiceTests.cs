@@ -21,7 +21,7 @@ namespace Solnotia.Tests
         }
 
         /// <summary>Adds a line through frmBody as the user fills it in.</summary>
-        static void AddLine(frmInvoice f, string am, string fee, string vra)
+        internal static void AddLine(frmInvoice f, string am, string fee, string vra)
         {
             Dialogs.Forms.Enqueue(b =>
             {
@@ -62,11 +62,11 @@ namespace Solnotia.Tests
             Find<ComboBox>(f, "cmbinty").SelectedIndex = 1;
             Find<ComboBox>(f, "cmbinp").SelectedIndex = 7;
             AddLine(f, "2", "1000", "9");
-            AddLine(f, "1", "500", "10");
+            AddLine(f, "1", "12345", "9");
             Assert.Equal(2, Grid(f, "dataGridView1").Rows.Count);
-            Assert.Equal("2,730", Find<TextBox>(f, "txttbill").Text);
-            Assert.Equal("2,500", Find<TextBox>(f, "txttadis").Text);
-            Assert.Equal("230", Find<TextBox>(f, "txttvam").Text);
+            Assert.Equal("15,636", Find<TextBox>(f, "txttbill").Text);
+            Assert.Equal("14,345", Find<TextBox>(f, "txttadis").Text);
+            Assert.Equal("1,291", Find<TextBox>(f, "txttvam").Text);
 
             Dialogs.Forms.Enqueue(p => { Type(p, "txtTrn", "778899"); Type(p, "txtPv", "2730"); Click(p, "btnSave"); });
             Click(f, "button3");
@@ -82,16 +82,17 @@ namespace Solnotia.Tests
             Leave(g, "txtinno");
             Assert.Equal(2, Grid(g, "dataGridView1").Rows.Count);
             Assert.Equal("778899", Grid(g, "dataGridView2").Rows[0].Cells["Trn"].Value);
-            Assert.Equal("2,730", Find<TextBox>(g, "txttbill").Text);
+            Assert.Equal("15,636", Find<TextBox>(g, "txttbill").Text);
             Assert.Equal(7, Find<ComboBox>(g, "cmbinp").SelectedIndex);
 
             DoubleClickRow(Grid(g, "dataGridView1"), 1);
             Assert.Empty(Dialogs.Forms);
             Dialogs.Forms.Enqueue(b => { Type(b, "txtAm", "3"); Click(b, "btnSave"); });
             DoubleClickRow(Grid(g, "dataGridView1"), 1);
-            Assert.Equal("3,830", Find<TextBox>(g, "txttbill").Text);
+            Assert.Equal("42,548", Find<TextBox>(g, "txttbill").Text);
             Click(g, "btnSave");
-            Assert.Equal("3830", Field("tbl_Header", "cast(tbill as int)", "inno='" + inno + "'"));
+            Assert.Equal("42548", Field("tbl_Header", "cast(tbill as int)", "inno='" + inno + "'"));
+            Assert.Equal(Field("tbl_Header", "tvam", "inno='" + inno + "'"), Field("tbl_Body", "sum(vam)", "HeaderInNo='" + inno + "'"));
             Assert.Equal("1", Field("tbl_Header", "count(*)", "inno='" + inno + "'"));
             g.Close();
         }

@@ -21,8 +21,12 @@ namespace Solnotia.Tests
             Assert.IsType<frmInvoice>(Screen(main));
             Assert.Equal(Screen(main).Text, main.lblBroadCamp.Text);
             Assert.Equal(Find<Button>(main, "button2").Top, Find<PictureBox>(main, "picLogoutOpen").Top);
+            InvoiceTests.AddLine((frmInvoice)Screen(main), "1", "1000", "9");
             Click(main, "button3");
             Assert.IsType<frmSodor>(Screen(main));
+            Click(main, "button2");
+            Assert.Equal(0, Find<DataGridView>(Screen(main), "dataGridView1").Rows.Count);
+            Click(main, "button3");
             Click(main, "button4");
             Assert.IsType<frmMoghayerat>(Screen(main));
             Click(main, "button5");

@@ -102,11 +102,13 @@ namespace Solnotia.Tests
             Assert.Equal("SUCCESS", Field("tbl_Result", "inqStatus", "HeaderNo=" + first));
             Assert.Equal("SUCCESS", Field("tbl_Result", "inqStatus", "HeaderNo=" + second));
             Assert.DoesNotContain(first, Listed());
+            Assert.Equal(Field("tbl_Result", "Taxid", "HeaderNo=" + second), Field("tbl_Header", "TaxId", "inno='" + second + "'"));
 
             list.rbAll.Checked = true;
-            DoubleClickRow(grid, Listed().ToList().IndexOf(sent));
+            DoubleClickRow(grid, Listed().ToList().IndexOf(first));
             var opened = main.MainPanel.Controls.OfType<frmInvoice>().Single();
-            Assert.Equal(sent, opened.txtinno.Text);
+            Assert.Equal(first, opened.txtinno.Text);
+            Assert.Equal(Field("tbl_Result", "Taxid", "HeaderNo=" + first), Find<TextBox>(opened, "txttaxid").Text);
             Assert.Equal("ارسال شده", Find<Label>(opened, "lbl_TaxIdStat").Text);
             main.Close();
         }

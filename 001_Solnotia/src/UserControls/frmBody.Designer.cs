@@ -511,6 +511,7 @@ namespace Solnotia.UserControls
             this.txtConsfee.Name = "txtConsfee";
             this.txtConsfee.Size = new System.Drawing.Size(140, 25);
             this.txtConsfee.TabIndex = 51;
+            this.txtConsfee.TextChanged += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // label27
             // 
@@ -527,6 +528,7 @@ namespace Solnotia.UserControls
             this.txtSpro.Name = "txtSpro";
             this.txtSpro.Size = new System.Drawing.Size(140, 25);
             this.txtSpro.TabIndex = 53;
+            this.txtSpro.TextChanged += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // label28
             // 
@@ -543,6 +545,7 @@ namespace Solnotia.UserControls
             this.txtBros.Name = "txtBros";
             this.txtBros.Size = new System.Drawing.Size(140, 25);
             this.txtBros.TabIndex = 55;
+            this.txtBros.TextChanged += new System.EventHandler(this.txtAmount_TextChanged);
             // 
             // label29
             // 

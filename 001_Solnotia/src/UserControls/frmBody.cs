@@ -116,13 +116,16 @@ namespace Solnotia.UserControls
             return d;
         }
 
-        // Prdis = Am x Fee, Adis = Prdis - Dis, Vam = Adis x Vra / 100, Tsstam = Adis + Vam + Olam.
+        // Prdis = Am x Fee, Tcpbs = Consfee + Spro + Bros (gold), Adis = Prdis - Dis + Tcpbs,
+        // Vam = Adis x Vra / 100 in whole Rials, Tsstam = Adis + Vam + Olam.
         private void txtAmount_TextChanged(object sender, EventArgs e)
         {
             decimal prdis = fn_Num(txtAm) * fn_Num(txtFee);
-            decimal adis = prdis - fn_Num(txtDis);
-            decimal vam = adis * fn_Num(txtVra) / 100;
+            decimal tcpbs = fn_Num(txtConsfee) + fn_Num(txtSpro) + fn_Num(txtBros);
+            decimal adis = prdis - fn_Num(txtDis) + tcpbs;
+            decimal vam = Math.Round(adis * fn_Num(txtVra) / 100, MidpointRounding.AwayFromZero);
             txtPrdis.Text = prdis.ToString();
+            txtTcpbs.Text = tcpbs.ToString();
             txtAdis.Text = adis.ToString();
             txtVam.Text = vam.ToString();
             txtTsstam.Text = (adis + vam + fn_Num(txtOlam)).ToString();

@@ -132,15 +132,16 @@ namespace Solnotia.UserControls
         {
             if (e.RowIndex < 0) return;
             frmInvoice frm = new frmInvoice();
-            MyGeneralClass.AddControlToPanel(frm, (FormMain)ParentForm);
             frm.txtinno.Text = dataGridView1.Rows[e.RowIndex].Cells["inno"].Value.ToString();
+            MyGeneralClass.AddControlToPanel(frm, (FormMain)ParentForm);
             frm.txtinno_Leave(sender, e);
         }
 
         /// <summary>
         /// Sends the selected rows (with bSendSchedule every listed invoice, without asking), each
-        /// through FormSendAzView with this handler's sender, then lists again. With bSendSchedule
-        /// the counts of sent and failed invoices are left in sSendScheduleMsg.
+        /// through FormSendAzView with this handler's sender, its tax id then kept on its header,
+        /// and lists again. With bSendSchedule the counts of sent and failed invoices are left in
+        /// sSendScheduleMsg.
         /// </summary>
         public void btnSend_Click(object sender, EventArgs e)
         {
@@ -162,6 +163,7 @@ namespace Solnotia.UserControls
                 f.txtinno_Leave(sender, e);
                 f.btnSendIn_Click(sender, e);
                 f.Dispose();
+                fn_KeepTaxId(fk.sInno);
                 if (fn_Stat(fk.sInno) == "ارسال شده") iSent++; else iFailed++;
             }
             sSendScheduleMsg = "ارسال زمانبندی شده " + DateTime.Now.ToString("HH:mm") + " : " + iSent + " صورتحساب ارسال شد، " + iFailed + " ناموفق";
@@ -169,8 +171,24 @@ namespace Solnotia.UserControls
         }
 
         /// <summary>
+        /// Puts the tax id that the last send of this invoice number stored in tbl_Result on its
+        /// tbl_Header row where that holds none, as frmInvoice's own send leaves the invoice.
+        /// </summary>
+        private void fn_KeepTaxId(string sInno)
+        {
+            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            using (SqlCommand comm = new SqlCommand("UPDATE tbl_Header SET TaxId = R.Taxid FROM tbl_Result R WHERE R.id = (SELECT max(id) FROM tbl_Result WHERE HeaderNo=@HeaderNo) AND tbl_Header.inno=@inno AND isnull(tbl_Header.TaxId, '') = ''", conn))
+            {
+                comm.Parameters.AddWithValue("@HeaderNo", sInno);
+                comm.Parameters.AddWithValue("@inno", sInno);
+                conn.Open();
+                comm.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// The send status of the tax id that the last send of this invoice number stored in
-        /// tbl_Result (a tax id made at sending is not in tbl_Header unless Tax_TrueSend ran).
+        /// tbl_Result.
         /// </summary>
         private string fn_Stat(string sInno)
         {
