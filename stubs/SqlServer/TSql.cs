@@ -50,6 +50,8 @@ namespace System.Data.SqlClient
         // affected, or -1 when the batch has none of them.
         internal static int Run(SqlCommand cmd, Action<NpgsqlCommand> last)
         {
+            // SqlClient refuses a command with no text before it reaches the server.
+            if (string.IsNullOrEmpty(cmd.CommandText)) throw new InvalidOperationException("CommandText property has not been initialized");
             NpgsqlConnection conn = cmd.Connection.Inner;
             var vars = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             List<string> literals = new List<string>();

@@ -298,7 +298,7 @@ public partial class frmMoghayerat : Form
         tableLayoutPanel21.ColumnCount = 2;
         tableLayoutPanel21.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
         tableLayoutPanel21.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 109F));
-        tableLayoutPanel21.Controls.Add(btnXlsExportF, 0, 1);
+        tableLayoutPanel21.Controls.Add(btnXlsExportF, 1, 1);
         tableLayoutPanel21.Controls.Add(tableLayoutPanel4, 0, 0);
         tableLayoutPanel21.Controls.Add(tableLayoutPanel20, 0, 1);
         tableLayoutPanel21.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1497,7 +1497,7 @@ public partial class frmMoghayerat : Form
         tableLayoutPanel16.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 310F));
         tableLayoutPanel16.Controls.Add(comboBox4, 2, 1);
         tableLayoutPanel16.Controls.Add(btnDeleteKh, 0, 1);
-        tableLayoutPanel16.Controls.Add(btnImportKH, 0, 1);
+        tableLayoutPanel16.Controls.Add(btnImportKH, 1, 1);
         tableLayoutPanel16.Dock = System.Windows.Forms.DockStyle.Fill;
         tableLayoutPanel16.Location = new System.Drawing.Point(2, 2);
         tableLayoutPanel16.Margin = new System.Windows.Forms.Padding(2);
