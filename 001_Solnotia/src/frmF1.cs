@@ -12,14 +12,15 @@ namespace Solnotia
         bool bLoading;
 
         /// <summary>
-        /// A pick hides the dialog; it is ended by its DialogResult instead, as hiding a modal form
-        /// does on Windows, since under Mono a dialog ended by Hide leaves the other windows
-        /// disabled. The Hide and Show of frmF1_Load stay as they are.
+        /// A pick hides the dialog; it is ended with DialogResult OK instead, as hiding a modal form
+        /// ends it on Windows, since under Mono a dialog ended by Hide leaves the other windows
+        /// disabled. A close with the box or Escape gives Cancel. The Hide and Show of frmF1_Load
+        /// stay as they are.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
             if (!value && Modal && !bLoading)
-                DialogResult = DialogResult.Cancel;
+                DialogResult = DialogResult.OK;
             else
                 base.SetVisibleCore(value);
         }

@@ -122,6 +122,8 @@ namespace Solnotia
                 }
             }
 
+            // The column list is filled once, whichever branch above ran.
+            comboBox1.Items.Clear();
             comboBox1.Items.AddRange((from DataGridViewColumn x in dataGridView1.Columns select x.HeaderText).ToArray());
 
             
@@ -232,7 +234,7 @@ namespace Solnotia
                                 var chb = (this.ParentForm.Controls.Find("chb" + column.ColumnName , true)  ).FirstOrDefault() as CheckBox;
                                 if (chb != null)
                                     {
-                                        chb.Checked = dt.Rows[0][column.ColumnName].ToString() == "1" ? true : false;
+                                        chb.Checked = dt.Rows[0][column.ColumnName].ToString() == "1" || dt.Rows[0][column.ColumnName].Equals(true);
                                 }
 
                                 var rg = (this.ParentForm.Controls.Find("rg" + column.ColumnName, true)).FirstOrDefault() as GroupBox;
@@ -307,10 +309,14 @@ namespace Solnotia
         public DataTable fn_ShowData()
         {
 
-            if (((DataTable)dataGridView1.DataSource).Rows.Count == 0)
+            // A search that leaves no row visible picks nothing, as an empty table does.
+            if (dataGridView1.Rows.Count == 0)
             {
-                (this.ParentForm.Controls.Find("btnSave", true).FirstOrDefault() as Button).Text = "ذخیره-جدید";
-                (this.ParentForm.Controls.Find("btnSave", true).FirstOrDefault() as Button).Tag = "ذخیره-جدید";
+                if (this.ParentForm != null)
+                {
+                    (this.ParentForm.Controls.Find("btnSave", true).FirstOrDefault() as Button).Text = "ذخیره-جدید";
+                    (this.ParentForm.Controls.Find("btnSave", true).FirstOrDefault() as Button).Tag = "ذخیره-جدید";
+                }
                 return null;
             }
 
@@ -434,7 +440,7 @@ namespace Solnotia
             {
                 var i = 1;
                 if (dataGridView1.CurrentCell != null) i = dataGridView1.CurrentCell.ColumnIndex;
-                (dataGridView1.DataSource as DataTable).DefaultView.RowFilter = string.Format(" convert (" + label1.Text + " , System.String )like '%" + txtSearch.Text.Replace("'", "''") + "%' ");
+                (dataGridView1.DataSource as DataTable).DefaultView.RowFilter = string.Format(" convert (" + label1.Text + " , System.String )like '%{0}%' ", txtSearch.Text.Replace("'", "''"));
                 if (dataGridView1.Rows.Count > 0) dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[i];
                 this.ActiveControl = dataGridView1;
             }
@@ -443,8 +449,8 @@ namespace Solnotia
         private void frmF1_FormClosing(object sender, FormClosingEventArgs e)
         {
             MyGeneralClass.SaveDTGVLocation(dataGridView1 , (sSTGVariable == "" || sSTGVariable == null) ? sTable : sSTGVariable);
-            // A pick ends the dialog by its DialogResult; only a close by the user drops the current row.
-            if (e.CloseReason == CloseReason.UserClosing && DialogResult == DialogResult.None)
+            // A pick ends the dialog with OK; a close by the user (its box, Escape) drops the current row.
+            if (e.CloseReason == CloseReason.UserClosing && DialogResult != DialogResult.OK)
             {
                 dt_ret = null ;
                 dataGridView1.ClearSelection();
@@ -476,7 +482,7 @@ namespace Solnotia
             if (e.KeyCode == Keys.Escape )
             {
                 e.Handled = true;
-                OnClosed(null);
+                Close();
             }
         }
 
@@ -554,7 +560,7 @@ namespace Solnotia
 
         private void dataGridView1_Click(object sender, EventArgs e)
         {
-
+            if (dataGridView1.CurrentCell == null) return;
             comboBox1.SelectedIndexChanged -= new EventHandler(comboBox1_SelectedIndexChanged);
             comboBox1.SelectedIndex = dataGridView1.CurrentCell.ColumnIndex;
             comboBox1.SelectedIndexChanged += new EventHandler(comboBox1_SelectedIndexChanged);
@@ -576,8 +582,8 @@ namespace Solnotia
             DataTable dt_F = (DataTable)dataGridView1.DataSource;
             saveFileDialog1.Filter = "Xls|*.xls";
             saveFileDialog1.FileName = "Export";
-            saveFileDialog1.ShowDialog();
-            MyGeneralClass.CreateXlsFile(ref dt_F, saveFileDialog1.FileName + ".xls");
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
+            MyGeneralClass.CreateXlsFile(ref dt_F, saveFileDialog1.FileName);
         }
     }
 }

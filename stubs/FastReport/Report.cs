@@ -10,7 +10,7 @@ using System.Xml.Linq;
 
 namespace FastReport
 {
-    public class Report
+    public class Report : System.ComponentModel.Component
     {
         private string sName;
         private readonly List<KeyValuePair<string, DataSet>> dataSources = new List<KeyValuePair<string, DataSet>>();

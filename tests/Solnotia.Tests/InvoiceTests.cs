@@ -60,7 +60,9 @@ namespace Solnotia.Tests
             Assert.Equal((int.Parse(Field("tbl_Header", "isnull(max(cast(inno as int)),0)", "")) + 1).ToString(), inno);
             Assert.Equal(Today, Find<TextBox>(f, "txtindatim").Text);
             Find<ComboBox>(f, "cmbinty").SelectedIndex = 1;
+            Find<ComboBox>(f, "cmbsetm").SelectedIndex = 2;
             Find<ComboBox>(f, "cmbinp").SelectedIndex = 7;
+            Assert.Equal(1, Find<ComboBox>(f, "cmbsetm").SelectedIndex);
             AddLine(f, "2", "1000", "9");
             AddLine(f, "1", "12345", "9");
             Assert.Equal(2, Grid(f, "dataGridView1").Rows.Count);
@@ -125,6 +127,7 @@ namespace Solnotia.Tests
             Assert.StartsWith("A11216", taxid);
             Assert.Equal("شماره فاکتور : " + inno + "  تاریخ  : " + Today, Part<ToolTip>(f, "toolTip1").GetToolTip(Find<TextBox>(f, "txttaxid")));
             Assert.Equal("ارسال نشده", Find<Label>(f, "lbl_TaxIdStat").Text);
+            Assert.Equal(22, f.MY_GenerateTaxId(inno, "1403/02/31").Length);
 
             Type(f, "txttaxid", "");
             Dialogs.Messages.Clear();
@@ -156,6 +159,31 @@ namespace Solnotia.Tests
             Leave(f, "txtinno");
             Assert.Contains("خطا", Find<Label>(f, "lbl_TaxIdStat").Text);
             f.Close();
+        }
+
+        [Fact]
+        public void AnUnsavedInvoiceOrOneWithoutReadableDatesIsNotSent()
+        {
+            var f = Shown(new frmInvoice());
+            string inno = Find<TextBox>(f, "txtinno").Text;
+            Click(f, "btnGetTaxId");
+            Dialogs.Messages.Clear();
+            Click(f, "btnSendIn");
+            Assert.NotEmpty(Dialogs.Messages);
+            Assert.Equal("0", Field("tbl_Result", "count(*)", "HeaderNo=" + inno));
+            f.Close();
+
+            var g = SavedInvoice(out inno);
+            Type(g, "txtindatim", "1403/1/5");
+            Click(g, "btnGetTaxId");
+            Assert.Equal("", Find<TextBox>(g, "txttaxid").Text);
+            Type(g, "txtindatim", Today);
+            Type(g, "txtindati2m", "");
+            Dialogs.Messages.Clear();
+            Click(g, "btnSendIn");
+            Assert.NotEmpty(Dialogs.Messages);
+            Assert.Equal("0", Field("tbl_Result", "count(*)", "HeaderNo=" + inno));
+            g.Close();
         }
 
         [Fact]

@@ -21,6 +21,7 @@ namespace Solnotia.Tests
             var f = Lookup();
             var grid = f.dataGridView1;
             Assert.Equal(Field("tbl_Kharidar", "count(*)", ""), grid.Rows.Count.ToString());
+            Assert.Equal(grid.Columns.Count, Find<ComboBox>(f, "comboBox1").Items.Count);
 
             Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["name"].Index, 0));
             Type(f, "txtSearch", name);
@@ -51,6 +52,27 @@ namespace Solnotia.Tests
             Assert.NotEqual(233, h.dataGridView1.Columns["name"].Width);
             Assert.True(h.dataGridView1.Columns["codemeli"].Visible);
             h.Close();
+        }
+
+        [Fact]
+        public void AnEmptySearchAndACancelledExportPickAndWriteNothing()
+        {
+            var f = Lookup();
+            var grid = f.dataGridView1;
+            Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["name"].Index, 0));
+            Type(f, "txtSearch", "بی نتیجه " + DateTime.Now.Ticks);
+            Raise(Find<TextBox>(f, "txtSearch"), "OnKeyPress", new KeyPressEventArgs((char)13));
+            Assert.Equal(0, grid.Rows.Count);
+
+            File.Delete("Export.xls");
+            Click(f, "btnXlsExport");
+            Assert.False(File.Exists("Export.xls"));
+
+            Raise(grid, "OnClick", EventArgs.Empty);
+            Key(f, "dataGridView1", Keys.Enter);
+            Assert.Null(f.dt_ret);
+            Assert.Null(grid.CurrentRow);
+            f.Close();
         }
     }
 }

@@ -49,15 +49,22 @@ namespace Solnotia.Tests
         }
 
         [Fact]
-        public void AnInvoiceWhoseDateCannotBeReadShowsItsErrorAndSendsNothing()
+        public void AnInvoiceThatCannotBeReadOrIsMissingShowsWhyAndSendsNothing()
         {
             string inno = Saved(f => Type(f, "txtindati2m", "1403/13/40"));
+            string untyped = Saved();
+            Exec("update tbl_Header set inty=null where inno='" + untyped + "'");
+            string missing = (int.Parse(untyped) + 1000).ToString();
             var v = Shown(new FormSendAzView());
-            Type(v, "txtinno", inno);
-            Leave(v, "txtinno");
-            Click(v, "btnSendIn");
-            Assert.NotEmpty(Dialogs.Messages);
-            Assert.Equal("0", Field("tbl_Result", "count(*)", "HeaderNo=" + inno));
+            foreach (string n in new[] { inno, untyped, missing })
+            {
+                Dialogs.Messages.Clear();
+                Type(v, "txtinno", n);
+                Leave(v, "txtinno");
+                Click(v, "btnSendIn");
+                Assert.Equal(n != missing, Dialogs.Messages.Any());
+                Assert.Equal("0", Field("tbl_Result", "count(*)", "HeaderNo=" + n));
+            }
             v.Close();
         }
 

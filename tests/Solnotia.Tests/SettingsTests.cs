@@ -44,6 +44,10 @@ namespace Solnotia.Tests
             Type(f, "txtNameCom", name);
             Click(f, "btnSave");
             Assert.Equal(name, Field("tbl_MultiCom", "NameCom", "id=" + id));
+            name += " ب";
+            Type(f, "txtNameCom", name);
+            Click(f, "btnSave");
+            Assert.Equal(name, Field("tbl_MultiCom", "NameCom", "id=" + id));
 
             var g = Shown(new frmSetup());
             var grid = Find<DataGridView>(g, "dataGridView1");
@@ -70,6 +74,9 @@ namespace Solnotia.Tests
             Find<ComboBox>(f, "cmbNameDb").Text = "foro_cassie";
             Type(f, "txtNewDBN", db);
             Find<CheckBox>(f, "tbl_Kala").Checked = true;
+            Click(f, "btnCreateDb");
+            Click(f, "button1");
+            Assert.Empty(Dialogs.Messages);
             Dialogs.Forms.Enqueue(input => input.AcceptButton.PerformClick());
             Click(f, "btnCreateDb");
             Assert.Contains("بانک اطلاعاتی با موفقیت ایجاد شد", Dialogs.Messages);

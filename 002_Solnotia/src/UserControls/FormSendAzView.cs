@@ -190,7 +190,7 @@ namespace Solnotia.UserControls
                                     {
                                         Inty = int.Parse(dr["Inty"].ToString()),
                                         Inp = int.Parse(dr["Inp"].ToString()),
-                                        Inno = int.Parse(dr["Inno"].ToString()).ToString("X").PadLeft(10, '0'),
+                                        Inno = int.Parse(s_i).ToString("X").PadLeft(10, '0'),
                                         Ins = int.Parse(dr["Ins"].ToString()),
                                         Tins = tins,
 
@@ -253,7 +253,9 @@ namespace Solnotia.UserControls
                                 catch (Exception ex)
                                 {
                                     MessageBox.Show("خطا " + ex.Message);
-
+                                    // A header that can't be read ends the send here, so no empty
+                                    // header goes out.
+                                    return;
                                 }
 
 
@@ -274,9 +276,8 @@ namespace Solnotia.UserControls
                                                 {
                                                     try
                                                     {
-                                                        // A body row that fails to parse is skipped with a
-                                                        // message. The invoice is then sent without that
-                                                        // line item, and its totals are not recalculated.
+                                                        // A body row that fails to parse ends the send with a
+                                                        // message, so no invoice goes out without that line.
                                                         body.Add(
                                                             new InvoiceBodyDto()
                                                             {
@@ -300,7 +301,7 @@ namespace Solnotia.UserControls
                                                     catch (Exception ex)
                                                     {
                                                         MessageBox.Show("خطا در بدنه  " + ex.Message);
-
+                                                        return;
                                                     }
 
                                                 }
@@ -369,15 +370,14 @@ namespace Solnotia.UserControls
 
 
                             var response = TaxApiService.Instance.TaxApis.SendInvoices(files);
-                            // A non-200 status is only reported. Execution carries on and reads
-                            // response.Body below.
+                            // A non-200 status is reported. With no result (a refused send, or no
+                            // header row to send) nothing is asked or stored.
                             if (response.Status != 200)
                                 MessageBox.Show("oxh " + response.Status.ToString());
 
-                            // Only the first result's uid and reference number are kept and used
-                            // for the inquiry and for every saved row, even though the loop below
-                            // runs once per result.
-                            var onr = response.Body.Result.FirstOrDefault();
+                            // Only the first result's reference number is used for the inquiry.
+                            var onr = response.Body?.Result.FirstOrDefault();
+                            if (onr == null) return;
 
                             string sui = onr.Uid;
                             string sref = onr.ReferenceNumber;
@@ -393,9 +393,8 @@ namespace Solnotia.UserControls
 
 
                             List<UidAndFiscalId> output = new List<UidAndFiscalId>();
-                            // Each result writes one row to tbl_Result, but all the values come
-                            // from onr and response1[0], so the per-result ErrorCode in xx is not
-                            // stored.
+                            // Each result writes one row to tbl_Result with its own uid, reference
+                            // number and error; the inquiry columns come from response1[0].
                             foreach (var result in response.Body.Result)
                             {
 
@@ -435,10 +434,10 @@ values
                                         SelectCommandm.Parameters.AddWithValue("@HeaderId", txtID.Text ?? "");
                                         SelectCommandm.Parameters.AddWithValue("@HeaderNo", s_i ?? "");
                                         SelectCommandm.Parameters.AddWithValue("@Taxid", taxid ?? "");
-                                        SelectCommandm.Parameters.AddWithValue("@uid", sui ?? "");
-                                        SelectCommandm.Parameters.AddWithValue("@referenceNumber", sref ?? "");
-                                        SelectCommandm.Parameters.AddWithValue("@errorCode", onr.ErrorCode ?? "");
-                                        SelectCommandm.Parameters.AddWithValue("@errorDetail", onr.ErrorDetail ?? "");
+                                        SelectCommandm.Parameters.AddWithValue("@uid", result.Uid ?? "");
+                                        SelectCommandm.Parameters.AddWithValue("@referenceNumber", result.ReferenceNumber ?? "");
+                                        SelectCommandm.Parameters.AddWithValue("@errorCode", xx ?? "");
+                                        SelectCommandm.Parameters.AddWithValue("@errorDetail", result.ErrorDetail ?? "");
                                         if (response1[0].Data != null)
                                         {
                                             SelectCommandm.Parameters.AddWithValue("@inqStatus", response1[0].Status ?? "");

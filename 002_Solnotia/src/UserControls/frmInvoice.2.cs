@@ -91,10 +91,17 @@ namespace Solnotia.UserControls
                                     // and 8-9 the day, so "1402/05/17" becomes year 1402, month 5,
                                     // day 17. The time of day comes from the current clock, so two
                                     // sends of the same invoice get different Indatim values. A
-                                    // shorter or differently separated text makes Substring or
-                                    // Convert.ToInt32 throw here, and nothing in this method
-                                    // catches that.
-                                    t1 = pc.ToDateTime(Convert.ToInt32(txtindati2m.Text.ToString().Substring(0, 4)), Convert.ToInt32(txtindati2m.Text.ToString().Substring(5, 2)), Convert.ToInt32(txtindati2m.Text.ToString().Substring(8, 2)), t1.Hour, t1.Minute, t1.Second, t1.Millisecond); ;
+                                    // shorter or differently separated text is shown as an error
+                                    // and nothing is sent.
+                                    try
+                                    {
+                                        t1 = pc.ToDateTime(Convert.ToInt32(txtindati2m.Text.ToString().Substring(0, 4)), Convert.ToInt32(txtindati2m.Text.ToString().Substring(5, 2)), Convert.ToInt32(txtindati2m.Text.ToString().Substring(8, 2)), t1.Hour, t1.Minute, t1.Second, t1.Millisecond); ;
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        MessageBox.Show(ex.Message, "خطای 2001");
+                                        return;
+                                    }
 
 
 
@@ -147,7 +154,7 @@ namespace Solnotia.UserControls
                                         Tocv = !string.IsNullOrEmpty(row["Tocv"].ToString()) ? (decimal.Parse(row["Tocv"].ToString()) == 0 ? null : decimal.Parse(row["Tocv"].ToString())) : null,
                                         Torv = !string.IsNullOrEmpty(row["Torv"].ToString()) ? (decimal.Parse(row["Torv"].ToString()) == 0 ? null : decimal.Parse(row["Torv"].ToString())) : null,
 
-                                        Cdcd = !string.IsNullOrEmpty(row["Cdcd"].ToString()) ? (int?)(new DateTimeOffset(t2).ToUnixTimeSeconds() / 86400) : null,
+                                        Cdcd = !string.IsNullOrEmpty(row["Cdcd"].ToString()) ? (int?)(new DateTimeOffset(DateTime.SpecifyKind(t2, DateTimeKind.Utc)).ToUnixTimeSeconds() / 86400) : null,
 
                                         Cdcn = string.IsNullOrEmpty(row["CdcN"].ToString()) ? null : row["CdcN"].ToString(),
 
@@ -312,12 +319,17 @@ namespace Solnotia.UserControls
                                     File.WriteAllLines(AllPath, lines);
                                 }
 
-                                // Only the first packet's Uid and ReferenceNumber are kept and
-                                // used for the status checks. If the result list is empty, First()
-                                // throws.
+                                // Only the first packet's Uid and ReferenceNumber are used for the
+                                // status checks. A refused send, or one with no invoice, stores
+                                // nothing.
                                 sendInvoiceResult = TaxApiService.Instance.TaxApis.SendInvoices(invoices, null);
                                 
-                                packet = sendInvoiceResult.Body.Result.First();
+                                packet = sendInvoiceResult.Body?.Result.FirstOrDefault();
+                                if (packet == null)
+                                {
+                                    MessageBox.Show("ارسال انجام نشد " + sendInvoiceResult.Status);
+                                    return;
+                                }
                                 uid = packet.Uid;
                                 referenceNumber = packet.ReferenceNumber;
 
@@ -337,9 +349,8 @@ namespace Solnotia.UserControls
                                 inquiryResultByUidAndFiscalIds = TaxApiService.Instance.TaxApis.InquiryByUidAndFiscalId(uidAndFiscalIds);
                                 
                                 // One result row and one message box are produced for each
-                                // returned packet. Every row uses the first packet's uid,
-                                // reference number and error fields, and the status of the first
-                                // inquiry result.
+                                // returned packet, with its own uid, reference number and error
+                                // fields, and the status of the first inquiry result.
                                 foreach (PacketResponse msg in sendInvoiceResult.Body.Result)
                                 {
                                     String  Status = msg.ErrorCode;
@@ -384,13 +395,13 @@ namespace Solnotia.UserControls
                                             cmd.Parameters.AddWithValue("@HeaderId", txtID.Text);
                                             cmd.Parameters.AddWithValue("@HeaderNo", txtinno.Text);
                                             cmd.Parameters.AddWithValue("@Taxid", taxId ?? "");
-                                            cmd.Parameters.AddWithValue("@uid", uid ?? "");
-                                            cmd.Parameters.AddWithValue("@referenceNumber", referenceNumber ?? "");
-                                            cmd.Parameters.AddWithValue("@errorCode", packet.ErrorCode ?? "");
+                                            cmd.Parameters.AddWithValue("@uid", msg.Uid ?? "");
+                                            cmd.Parameters.AddWithValue("@referenceNumber", msg.ReferenceNumber ?? "");
+                                            cmd.Parameters.AddWithValue("@errorCode", msg.ErrorCode ?? "");
                                             // Concatenating with "" turns a null error detail into
                                             // an empty string instead of passing null to the
                                             // parameter.
-                                            cmd.Parameters.AddWithValue("@errorDetail", "" + packet.ErrorDetail);
+                                            cmd.Parameters.AddWithValue("@errorDetail", "" + msg.ErrorDetail);
                                             if (bWithInquiry)
                                             {
                                                 cmd.Parameters.AddWithValue("@inqStatus", "" + inquiryResults[0].Status);

@@ -70,7 +70,7 @@ namespace Solnotia.UserControls
                 expired = false;
                 // Only these two status strings can lead to the expiry prompt. The comparison is
                 // exact and case-sensitive, so any other spelling from the service skips it.
-                if ((InquiryResult[0].Status == "NOT_FOUND") || (InquiryResult[0].Status == "in_progerss"))
+                if ((InquiryResult[0].Status == "NOT_FOUND") || (InquiryResult[0].Status == "IN_PROGRESS"))
                 {
                     DateTime sendDateTime = DateTime.Parse(frm.dataGridView1.CurrentRow.Cells["sendDateTime"].Value.ToString());
                     DateTime now = DateTime.Now;

@@ -112,6 +112,7 @@ namespace Solnotia.UserControls
                         btnSave.Enabled = false;
                 }
             }
+            dr.Close();
 
             // Only a 22-character ID is decoded. Characters 6–10 are read as a hex day count since
             // 1970-01-01, and characters 11–20 as the hex invoice serial. Example: a day field of
@@ -349,6 +350,7 @@ insert into tmpbody select * from #mm";
             catch
             {
                 MessageBox.Show("اشکال در فایل گزارش");
+                report1.Dispose();
                 return;
             }
 
@@ -404,6 +406,7 @@ insert into tmpbody select * from #mm";
             {
                 report1.Show(true);
             }
+            report1.Dispose();
         }
         #endregion
         #region تغییرات کمبو باکس ها و تکست باکس های فاکتور
@@ -479,14 +482,23 @@ insert into tmpbody select * from #mm";
         private void btnGetTaxId_Click(object sender, EventArgs e)
         {
             // The date must be "yyyy/MM/dd". Year, month and day are read at fixed offsets 0, 5
-            // and 8, and other layouts throw. The time of day is taken from the current clock.
+            // and 8; other layouts are shown as an error. The time of day is taken from the
+            // current clock.
             if (txtinno.Text != "" && txtindatim.Text != "")
             {
                 PersianCalendar pc = new PersianCalendar();
                 DateTime d = DateTime.Now;
-                d = pc.ToDateTime(Convert.ToInt32(txtindatim.Text.ToString().Substring(0, 4)),
+                try
+                {
+                    d = pc.ToDateTime(Convert.ToInt32(txtindatim.Text.ToString().Substring(0, 4)),
                                  Convert.ToInt32(txtindatim.Text.ToString().Substring(5, 2)),
                                  Convert.ToInt32(txtindatim.Text.ToString().Substring(8, 2)), d.Hour, d.Minute, d.Second, d.Millisecond);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "خطای 2001");
+                    return;
+                }
                 TaxApiService_Instance_Init();
                 d = pc.ToDateTime(Convert.ToInt32(txtindatim.Text.ToString().Substring(0, 4)),
                                   Convert.ToInt32(txtindatim.Text.ToString().Substring(5, 2)),

@@ -56,6 +56,7 @@ namespace Solnotia.UserControls
                 catch (Exception se1)
                 { MessageBox.Show("اشکال \n" + se1.Message); }
             }
+            dr.Close();
         }
 
         private void cmbtob_SelectedIndexChanged(object sender, EventArgs e)

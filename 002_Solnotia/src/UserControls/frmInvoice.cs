@@ -155,10 +155,12 @@ namespace Solnotia.UserControls
         bool checkEditOrInsert(string tag, string sInno)
         {
             // Only new invoices are checked; an edit may keep its own existing number.
-            if (btnSave.Tag.ToString().Contains("جدید") && mg.fn_getDataRow(sT_V_Header, " inno='" + (sInno ?? "").Replace("'", "''") + "'", "*").HasRows)
-            {
-                return false;
-            }
+            if (btnSave.Tag.ToString().Contains("جدید"))
+                using (SqlDataReader rdr = mg.fn_getDataRow(sT_V_Header, " inno='" + (sInno ?? "").Replace("'", "''") + "'", "*"))
+                    if (rdr.HasRows)
+                    {
+                        return false;
+                    }
             return true;
         }
         private void btnNew_Click(object sender, EventArgs e)
@@ -217,6 +219,7 @@ namespace Solnotia.UserControls
 
                 }
             }
+            rdr.Close();
 
 
 
@@ -252,9 +255,9 @@ namespace Solnotia.UserControls
         {
             PersianCalendar pc = new PersianCalendar();
             DateTime dt2 = DateTime.Now;
-            // Uses the current clock time; the date part of this parse is replaced below.
-            dt2 = Convert.ToDateTime(sindati2m + dt2.ToString(" HH:mm"));
-            DateTime d2 = new DateTime(int.Parse(sindati2m.Substring(0, 4)), int.Parse(sindati2m.Substring(5, 2)), int.Parse(sindati2m.Substring(8, 2)));
+            // Uses the current clock time to the minute; the date is set below from the Persian date.
+            dt2 = Convert.ToDateTime(dt2.ToString("HH:mm"));
+            DateTime d2 = pc.ToDateTime(int.Parse(sindati2m.Substring(0, 4)), int.Parse(sindati2m.Substring(5, 2)), int.Parse(sindati2m.Substring(8, 2)), 0, 0, 0, 0);
             TaxApiService_Instance_Init();
             // The Persian date in yyyy/MM/dd form is turned into a Gregorian DateTime, keeping the
             // hour and minute taken above; 1402/01/15 at 10:30 gives 2023-04-04 10:30.

@@ -62,6 +62,7 @@ namespace Solnotia.UserControls
                 
                 btnSave.Tag = "ویرایش";
             }
+            dr.Close();
         }
 
          

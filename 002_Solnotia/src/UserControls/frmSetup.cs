@@ -78,7 +78,7 @@ namespace Solnotia.UserControls
 
                 MessageBox.Show(ex.Message);
             }
-
+            conn.Close();
         }
 
         private void txtID_Leave(object sender, EventArgs e)
@@ -86,7 +86,7 @@ namespace Solnotia.UserControls
             // A Form must have TopLevel set to false before it can be added as a child control.
             myF1.TopLevel = false;
             this.panel1.Controls.Add(myF1);
-            myF1.fn_ShowData("tbl_MultiCom",0, string.Format("ID = '" + SqlText(txtID.Text) + "'"));
+            myF1.fn_ShowData("tbl_MultiCom",0, string.Format("ID = '{0}'", SqlText(txtID.Text)));
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -96,13 +96,14 @@ namespace Solnotia.UserControls
             MyGeneralClass mg = new MyGeneralClass();
             mg.fn_CreateInsert_Update(Controls, "tbl_MultiCom", (btnSave.Text.Contains("جدید") ? "" : " id='" + SqlText(txtID.Text) + "'"));
             // mg builds both insert and update text. The Tag set by btnNewInno_Click selects the
-            // insert.
+            // insert; once saved, the record is edited by later saves.
             String p_sqlcom = (Convert.ToString(btnSave.Tag).Contains("جدید") ? mg.sInsertCommand : mg.sUpdateCommand);
             SqlCommand command = new SqlCommand(p_sqlcom, conn);
             try
             {
                 command.ExecuteNonQuery();
                 MessageBox.Show("ذخیره انجام شد");
+                btnSave.Tag = "ذخیره-تغییرات"; btnSave.Text = "ذخیره-تغییرات";
                 conn.Close();
             }
             catch (Exception er)
@@ -120,7 +121,7 @@ namespace Solnotia.UserControls
         private void btnDelete_Click(object sender, EventArgs e)
         {
             DialogResult s = FarsiMessageBox.MessageBox.Show("حذف شرکت ",
-            string.Format("آیا میخواهید شرکت  " + txtID.Text + "  را حذف کنید؟"), FarsiMessageBox.MessageBox.Buttons.YesNo,
+            string.Format("آیا میخواهید شرکت  {0}  را حذف کنید؟", txtID.Text), FarsiMessageBox.MessageBox.Buttons.YesNo,
             FarsiMessageBox.MessageBox.Icons.Question);
             if (s == DialogResult.Yes)
             {
@@ -134,7 +135,7 @@ namespace Solnotia.UserControls
                         try
                         {
                             int temp = cmm.ExecuteNonQuery();
-                            if (temp == -1)
+                            if (temp < 1)
                                 MessageBox.Show("حذف داده انجام نشد \n شاید این کد در فاکتوری استفاده شده باشد.");
                         }
                         catch (Exception exc)
@@ -249,9 +250,10 @@ ORDER BY sd.database_id";
 
 
                     }
-                    catch
+                    catch (Exception exc)
                     {
-                       
+                        MessageBox.Show("اشکال در ایجاد بانک جدید  \n" + exc.Message);
+                        return;
                     }
                 }
                 string proot = fileMdf;
@@ -262,6 +264,8 @@ ORDER BY sd.database_id";
                 // The user may change the suggested folder. File names are appended to this text
                 // directly, so it has to end with a path separator.
                 fileMdf = MyGeneralClass.InputBox("مسیر","مسیر مورد نظر را وارد کنید", fileMdf);
+                // A cancelled or emptied box creates nothing.
+                if (fileMdf == "") return;
                 // BACKUP and RESTORE paths are resolved by SQL Server on its own machine, but this
                 // folder is created on the machine running the form.
                 if (!System.IO.Directory.Exists(fileMdf))
@@ -357,7 +361,8 @@ move '"+ SqlText(mdfLogical) + "' to '"+ SqlText(fileMdf + txtNewDBN.Text) + ".m
                 newfoldeName = fbd.SelectedPath;
             }
             // Copies only the top-level files of the first chosen folder into the second one,
-            // overwriting files with the same name.
+            // overwriting files with the same name; a cancelled choice copies nothing.
+            if (foldeName == "" || newfoldeName == "") return;
             System.IO.Directory.CreateDirectory(newfoldeName);
             foreach (string file in System.IO.Directory.GetFiles(foldeName))
                 System.IO.File.Copy(file, System.IO.Path.Combine(newfoldeName, System.IO.Path.GetFileName(file)), true);
