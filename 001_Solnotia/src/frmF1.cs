@@ -14,8 +14,8 @@ namespace Solnotia
         /// <summary>
         /// A pick hides the dialog; it is ended with DialogResult OK instead, as hiding a modal form
         /// ends it on Windows, since under Mono a dialog ended by Hide leaves the other windows
-        /// disabled. A close with the box or Escape gives Cancel. The Hide and Show of frmF1_Load
-        /// stay as they are.
+        /// disabled. A close with the box or Escape is not a pick: frmF1_FormClosing drops the current
+        /// row unless the result is already OK. The Hide and Show of frmF1_Load stay as they are.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {

@@ -379,7 +379,6 @@ namespace Solnotia.UserControls
                             var onr = response.Body?.Result.FirstOrDefault();
                             if (onr == null) return;
 
-                            string sui = onr.Uid;
                             string sref = onr.ReferenceNumber;
 
                             List<string> inq = new List<string>();
