@@ -1,6 +1,8 @@
+#nullable disable
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Net.Sockets;
 using System.Windows.Forms;
 
 namespace Solnotia.UserControls

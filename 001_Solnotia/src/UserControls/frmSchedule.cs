@@ -1,9 +1,0 @@
-using System.Data.SqlClient;
-using System.Windows.Forms;
-
-namespace Solnotia.UserControls
-{
-    public partial class frmSchedule : Form
-    {
-    }
-}
