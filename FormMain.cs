@@ -17,7 +17,7 @@ namespace Solnotia
         /// {0} is a string.Format slot for the data source. The 600-second connect timeout and the
         /// pool cap of 200 apply to every connection built from this string.
         /// </summary>
-        public static string ConnecTionStringDakheli = "Data Source={0};Initial Catalog=foro_cassie;Persist Security Info=True;User ID=<user>;Password=<password>;Pooling=true;Connection Timeout=600;Max Pool Size=200";
+        public static string ConnectionStringDakheli = "Data Source={0};Initial Catalog=foro_cassie;Persist Security Info=True;User ID=<user>;Password=<password>;Pooling=true;Connection Timeout=600;Max Pool Size=200";
         public Panel MainPanel;
         public Button btnDashboard;
         public Label lblBroadCamp;

@@ -55,7 +55,7 @@ namespace Solnotia
             string sql = "select " + fields;
             if (!string.IsNullOrEmpty(table)) sql += " from " + table;
             if (!string.IsNullOrEmpty(where)) sql += " where " + where;
-            SqlConnection conn = new SqlConnection(FormMain.ConnecTionStringDakheli);
+            SqlConnection conn = new SqlConnection(FormMain.ConnectionStringDakheli);
             try
             {
                 conn.Open();
@@ -76,7 +76,7 @@ namespace Solnotia
         {
             string sql = "select max(" + field + ") from " + table;
             if (!string.IsNullOrEmpty(where)) sql += " where " + where;
-            using (SqlConnection conn = new SqlConnection(FormMain.ConnecTionStringDakheli))
+            using (SqlConnection conn = new SqlConnection(FormMain.ConnectionStringDakheli))
             using (SqlCommand cmd = new SqlCommand(sql, conn))
             {
                 conn.Open();
@@ -94,7 +94,7 @@ namespace Solnotia
         {
             string sql = "select " + field + " from " + from;
             if (!string.IsNullOrEmpty(where)) sql += " where " + where;
-            using (SqlConnection conn = new SqlConnection(FormMain.ConnecTionStringDakheli))
+            using (SqlConnection conn = new SqlConnection(FormMain.ConnectionStringDakheli))
             using (SqlCommand cmd = new SqlCommand(sql, conn))
             {
                 conn.Open();
@@ -110,7 +110,7 @@ namespace Solnotia
         public void fn_CreateInsert_Update(Control.ControlCollection controls, string table, string where)
         {
             DataTable dt = new DataTable();
-            using (SqlConnection conn = new SqlConnection(FormMain.ConnecTionStringDakheli))
+            using (SqlConnection conn = new SqlConnection(FormMain.ConnectionStringDakheli))
             using (SqlCommand cmd = new SqlCommand("select * from " + table + " where 1=0", conn))
             {
                 new SqlDataAdapter(cmd).Fill(dt);
@@ -156,7 +156,7 @@ namespace Solnotia
                 if (column.ColumnName.ToLower() == "id")
                 {
                     if (sValue == "") continue;
-                    using (SqlConnection conn = new SqlConnection(FormMain.ConnecTionStringDakheli))
+                    using (SqlConnection conn = new SqlConnection(FormMain.ConnectionStringDakheli))
                     using (SqlCommand cmd = new SqlCommand("select count(*) from " + table + " where id=@id", conn))
                     {
                         cmd.Parameters.AddWithValue("@id", Convert.ChangeType(sValue, column.DataType));

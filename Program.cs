@@ -8,7 +8,7 @@ namespace Solnotia
     static class Program
     {
         /// <summary>
-        /// Fills the data-source slot of FormMain.ConnecTionStringDakheli from the myConn setting,
+        /// Fills the data-source slot of FormMain.ConnectionStringDakheli from the myConn setting,
         /// then runs the main window.
         /// </summary>
         [STAThread]
@@ -17,7 +17,7 @@ namespace Solnotia
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             var myConn = new DbConnectionStringBuilder { ConnectionString = ConfigurationManager.ConnectionStrings["myConn"].ConnectionString };
-            FormMain.ConnecTionStringDakheli = string.Format(FormMain.ConnecTionStringDakheli, myConn["Data Source"]);
+            FormMain.ConnectionStringDakheli = string.Format(FormMain.ConnectionStringDakheli, myConn["Data Source"]);
             Application.Run(new FormMain());
         }
     }

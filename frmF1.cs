@@ -27,7 +27,7 @@ namespace Solnotia
         {
             InitializeComponent();
             ConnectionString = ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
-            if (FormMain.ConnecTionStringDakheli != "") ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "") ConnectionString = FormMain.ConnectionStringDakheli;
 
         }
 

@@ -47,8 +47,8 @@ namespace Solnotia.UserControls
         {
             InitializeComponent();
             ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
-            if (FormMain.ConnecTionStringDakheli != "")
-                ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "")
+                ConnectionString = FormMain.ConnectionStringDakheli;
         }
 
         private void Form6_Load(object sender, EventArgs e)

@@ -31,8 +31,8 @@ namespace Solnotia.UserControls
         {
             InitializeComponent();
             ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
-            if (FormMain.ConnecTionStringDakheli != "")
-                ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "")
+                ConnectionString = FormMain.ConnectionStringDakheli;
             SqlDataReader rdr = mg.fn_getDataRow("tbl_Setup", "", "*");
             if (rdr.HasRows)
             {

@@ -48,8 +48,8 @@ namespace Solnotia.UserControls
         {
             InitializeComponent();
             ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
-            if (FormMain.ConnecTionStringDakheli != "")
-                ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "")
+                ConnectionString = FormMain.ConnectionStringDakheli;
         }
 
         private void frmBody_Load(object sender, EventArgs e)

@@ -31,8 +31,8 @@ namespace Solnotia.UserControls
             InitializeComponent();
             myF1.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
             ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
-            if (FormMain.ConnecTionStringDakheli != "")
-                ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "")
+                ConnectionString = FormMain.ConnectionStringDakheli;
             sT_V_Header = bByView ? "View_Header" : "tbl_Header";
             sT_V_Body = bByView ? "View_body" : "tbl_Body";
             SqlDataReader rdr = mg.fn_getDataRow("tbl_Setup", "", "*");

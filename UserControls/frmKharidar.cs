@@ -33,8 +33,8 @@ namespace Solnotia.UserControls
             InitializeComponent();
             myF1.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
             ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
-            if (FormMain.ConnecTionStringDakheli != "")
-                ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "")
+                ConnectionString = FormMain.ConnectionStringDakheli;
             // The form opens ready for a new buyer.
             bNewStuff = true;
         }

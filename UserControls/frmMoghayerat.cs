@@ -19,8 +19,8 @@ namespace Solnotia.UserControls
         {
             InitializeComponent();
             ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
-            if (FormMain.ConnecTionStringDakheli != "")
-                ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "")
+                ConnectionString = FormMain.ConnectionStringDakheli;
             sClient_ID = MyGeneralClass.fn_GetField("tbl_Setup", "CLIENT_ID", "");
         }
 

@@ -40,8 +40,8 @@ namespace Solnotia.UserControls
         {
             InitializeComponent();
 
-            if (FormMain.ConnecTionStringDakheli != "")
-                ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "")
+                ConnectionString = FormMain.ConnectionStringDakheli;
         }
 
         private void frmSchedule_Load(object sender, EventArgs e)

@@ -21,18 +21,18 @@ namespace Solnotia.UserControls
             InitializeComponent();
             myF1.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
             ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
-            // A non-empty ConnecTionStringDakheli overrides the configured connection for this
+            // A non-empty ConnectionStringDakheli overrides the configured connection for this
             // form. myF1 keeps the configured one.
-            if (FormMain.ConnecTionStringDakheli != "")
-                ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "")
+                ConnectionString = FormMain.ConnectionStringDakheli;
         }
         public frmSetup(int i)
         {
             InitializeComponent();
             myF1.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
             ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
-            if (FormMain.ConnecTionStringDakheli != "")
-                ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "")
+                ConnectionString = FormMain.ConnectionStringDakheli;
             // This overload opens the form read-only by disabling Save, Delete and New. The
             // argument is not read.
             btnSave.Enabled = btnDelete.Enabled = btnNew.Enabled = false;

@@ -53,8 +53,8 @@ namespace Solnotia.UserControls
         {
             InitializeComponent();
             ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["myConn"].ConnectionString;
-            if (FormMain.ConnecTionStringDakheli != "")
-                ConnectionString = FormMain.ConnecTionStringDakheli;
+            if (FormMain.ConnectionStringDakheli != "")
+                ConnectionString = FormMain.ConnectionStringDakheli;
         }
 
         private void frmSodor_Load(object sender, EventArgs e)

@@ -82,14 +82,14 @@ namespace Solnotia.Tests
             Assert.Contains("بانک اطلاعاتی با موفقیت ایجاد شد", Dialogs.Messages);
             f.Close();
 
-            string own = FormMain.ConnecTionStringDakheli;
-            FormMain.ConnecTionStringDakheli = own.Replace("foro_cassie", db);
+            string own = FormMain.ConnectionStringDakheli;
+            FormMain.ConnectionStringDakheli = own.Replace("foro_cassie", db);
             try
             {
                 Assert.Equal("0", Field("tbl_Kala", "count(*)", ""));
                 Assert.Equal("1", Field("tbl_Setup", "count(*)", ""));
             }
-            finally { FormMain.ConnecTionStringDakheli = own; }
+            finally { FormMain.ConnectionStringDakheli = own; }
             Assert.NotEqual("0", Field("tbl_Kala", "count(*)", ""));
         }
     }

@@ -18,8 +18,8 @@ namespace Solnotia.Tests
     {
         static Ui()
         {
-            if (FormMain.ConnecTionStringDakheli.Contains("{0}"))
-                FormMain.ConnecTionStringDakheli = string.Format(FormMain.ConnecTionStringDakheli, "127.0.0.1");
+            if (FormMain.ConnectionStringDakheli.Contains("{0}"))
+                FormMain.ConnectionStringDakheli = string.Format(FormMain.ConnectionStringDakheli, "127.0.0.1");
         }
 
         protected Ui() => Dialogs.Reset();
@@ -75,7 +75,7 @@ namespace Solnotia.Tests
 
         protected static void Exec(string sql)
         {
-            using (var conn = new SqlConnection(FormMain.ConnecTionStringDakheli))
+            using (var conn = new SqlConnection(FormMain.ConnectionStringDakheli))
             {
                 conn.Open();
                 new SqlCommand(sql, conn).ExecuteNonQuery();
