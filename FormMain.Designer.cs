@@ -17,7 +17,7 @@ namespace Solnotia
         {
             this.components = new System.ComponentModel.Container();
             this.panelMenu = new System.Windows.Forms.Panel();
-            this.picLogoutOpen = new System.Windows.Forms.PictureBox();
+            this.picSidePanel = new System.Windows.Forms.PictureBox();
             this.button5 = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
             this.button3 = new System.Windows.Forms.Button();
@@ -25,14 +25,14 @@ namespace Solnotia
             this.btnDashboard = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.panelTop = new System.Windows.Forms.Panel();
-            this.lblBroadCamp = new System.Windows.Forms.Label();
+            this.lblBreadcrumb = new System.Windows.Forms.Label();
             this.MainPanel = new System.Windows.Forms.Panel();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmSetup = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmSchedule = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmSendAzView = new System.Windows.Forms.ToolStripMenuItem();
             this.panelMenu.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.picLogoutOpen)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picSidePanel)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.panelTop.SuspendLayout();
             this.contextMenuStrip1.SuspendLayout();
@@ -41,7 +41,7 @@ namespace Solnotia
             // panelMenu
             // 
             this.panelMenu.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(37)))), ((int)(((byte)(50)))), ((int)(((byte)(68)))));
-            this.panelMenu.Controls.Add(this.picLogoutOpen);
+            this.panelMenu.Controls.Add(this.picSidePanel);
             this.panelMenu.Controls.Add(this.button5);
             this.panelMenu.Controls.Add(this.button4);
             this.panelMenu.Controls.Add(this.button3);
@@ -54,15 +54,15 @@ namespace Solnotia
             this.panelMenu.Size = new System.Drawing.Size(200, 700);
             this.panelMenu.TabIndex = 0;
             // 
-            // picLogoutOpen
+            // picSidePanel
             // 
-            this.picLogoutOpen.BackColor = System.Drawing.Color.DarkOrange;
-            this.picLogoutOpen.Location = new System.Drawing.Point(194, 120);
-            this.picLogoutOpen.Name = "picLogoutOpen";
-            this.picLogoutOpen.Size = new System.Drawing.Size(6, 45);
-            this.picLogoutOpen.TabIndex = 6;
-            this.picLogoutOpen.TabStop = false;
-            this.picLogoutOpen.Visible = false;
+            this.picSidePanel.BackColor = System.Drawing.Color.DarkOrange;
+            this.picSidePanel.Location = new System.Drawing.Point(194, 120);
+            this.picSidePanel.Name = "picSidePanel";
+            this.picSidePanel.Size = new System.Drawing.Size(6, 45);
+            this.picSidePanel.TabIndex = 6;
+            this.picSidePanel.TabStop = false;
+            this.picSidePanel.Visible = false;
             // 
             // button5
             // 
@@ -151,24 +151,24 @@ namespace Solnotia
             // panelTop
             // 
             this.panelTop.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.panelTop.Controls.Add(this.lblBroadCamp);
+            this.panelTop.Controls.Add(this.lblBreadcrumb);
             this.panelTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelTop.Location = new System.Drawing.Point(200, 0);
             this.panelTop.Name = "panelTop";
             this.panelTop.Size = new System.Drawing.Size(1000, 40);
             this.panelTop.TabIndex = 1;
             // 
-            // lblBroadCamp
+            // lblBreadcrumb
             // 
-            this.lblBroadCamp.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblBroadCamp.Font = new System.Drawing.Font("Tahoma", 13F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblBroadCamp.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(37)))), ((int)(((byte)(50)))), ((int)(((byte)(68)))));
-            this.lblBroadCamp.Location = new System.Drawing.Point(0, 0);
-            this.lblBroadCamp.Name = "lblBroadCamp";
-            this.lblBroadCamp.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
-            this.lblBroadCamp.Size = new System.Drawing.Size(1000, 40);
-            this.lblBroadCamp.TabIndex = 0;
-            this.lblBroadCamp.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblBreadcrumb.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblBreadcrumb.Font = new System.Drawing.Font("Tahoma", 13F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblBreadcrumb.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(37)))), ((int)(((byte)(50)))), ((int)(((byte)(68)))));
+            this.lblBreadcrumb.Location = new System.Drawing.Point(0, 0);
+            this.lblBreadcrumb.Name = "lblBreadcrumb";
+            this.lblBreadcrumb.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
+            this.lblBreadcrumb.Size = new System.Drawing.Size(1000, 40);
+            this.lblBreadcrumb.TabIndex = 0;
+            this.lblBreadcrumb.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // MainPanel
             // 
@@ -227,7 +227,7 @@ namespace Solnotia
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.FormMain_Load);
             this.panelMenu.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.picLogoutOpen)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picSidePanel)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.panelTop.ResumeLayout(false);
             this.contextMenuStrip1.ResumeLayout(false);

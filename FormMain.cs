@@ -20,8 +20,8 @@ namespace Solnotia
         public static string ConnectionStringDakheli = "Data Source={0};Initial Catalog=foro_cassie;Persist Security Info=True;User ID=<user>;Password=<password>;Pooling=true;Connection Timeout=600;Max Pool Size=200";
         public Panel MainPanel;
         public Button btnDashboard;
-        public Label lblBroadCamp;
-        private PictureBox picLogoutOpen;
+        public Label lblBreadcrumb;
+        private PictureBox picSidePanel;
         public PictureBox pictureBox1;
         public TabControl tabControl1;
         private string sAzDate;
@@ -80,7 +80,7 @@ namespace Solnotia
             frm.sTaDate = sTaDate;
             frm.rbNotSend.Checked = true;
             frm.btnSend_Click(this, e);
-            if (frm.sSendScheduleMsg != null) lblBroadCamp.Text = frm.sSendScheduleMsg;
+            if (frm.sSendScheduleMsg != null) lblBreadcrumb.Text = frm.sSendScheduleMsg;
             frm.Dispose();
             bSendSchedule = false;
         }
@@ -144,10 +144,9 @@ namespace Solnotia
         {
             get
             {
-                Button[] array = new Button[5] { btnDashboard, button2, button3, button4, button5 };
-                foreach (Button button in array)
+                foreach (Button button in new Button[] { btnDashboard, button2, button3, button4, button5 })
                 {
-                    if (button.Top <= 10 || button.Bottom >= base.Height)
+                    if (button.Top <= 10 || button.Bottom >= Height)
                     {
                         return true;
                     }
@@ -156,7 +155,7 @@ namespace Solnotia
             }
         }
         /// <summary>
-        /// When the menu overflows, only focus moves. Otherwise picLogoutOpen is aligned to the
+        /// When the menu overflows, only focus moves. Otherwise picSidePanel is aligned to the
         /// button's Top and shown above the other controls.
         /// </summary>
         public void MoveSidePanel(Control btn)
@@ -168,9 +167,9 @@ namespace Solnotia
             }
             else
             {
-                picLogoutOpen.Top = btn.Top;
-                picLogoutOpen.Visible = true;
-                picLogoutOpen.BringToFront();
+                picSidePanel.Top = btn.Top;
+                picSidePanel.Visible = true;
+                picSidePanel.BringToFront();
             }
         }
     }

@@ -251,7 +251,7 @@ namespace Solnotia
             foreach (Form old in main.MainPanel.Controls.OfType<Form>().ToList()) old.Close();
             main.MainPanel.Controls.Clear();
             main.MainPanel.Controls.Add(f);
-            main.lblBroadCamp.Text = f.Text;
+            main.lblBreadcrumb.Text = f.Text;
             f.Show();
         }
 

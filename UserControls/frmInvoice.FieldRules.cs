@@ -456,7 +456,7 @@ insert into tmpbody select * from #mm";
             ((Form)c).TopLevel = false;
             f1.FormBorderStyle = FormBorderStyle.None;
 
-            f1.lblBroadCamp.Text = "fhg>dfhg";
+            f1.lblBreadcrumb.Text = "fhg>dfhg";
             f1.Refresh();
             c.Dock = DockStyle.Fill;// Panel container that c control will reside in
 

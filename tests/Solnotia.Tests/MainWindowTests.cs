@@ -15,12 +15,12 @@ namespace Solnotia.Tests
         {
             var main = Shown(new FormMain());
             Assert.IsType<UC_Dashboard>(Screen(main));
-            Assert.True(Find<PictureBox>(main, "picLogoutOpen").Visible);
+            Assert.True(Find<PictureBox>(main, "picSidePanel").Visible);
 
             Click(main, "button2");
             Assert.IsType<frmInvoice>(Screen(main));
-            Assert.Equal(Screen(main).Text, main.lblBroadCamp.Text);
-            Assert.Equal(Find<Button>(main, "button2").Top, Find<PictureBox>(main, "picLogoutOpen").Top);
+            Assert.Equal(Screen(main).Text, main.lblBreadcrumb.Text);
+            Assert.Equal(Find<Button>(main, "button2").Top, Find<PictureBox>(main, "picSidePanel").Top);
             InvoiceTests.AddLine((frmInvoice)Screen(main), "1", "1000", "9");
             Click(main, "button3");
             Assert.IsType<frmSodor>(Screen(main));

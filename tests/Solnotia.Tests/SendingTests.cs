@@ -139,9 +139,9 @@ namespace Solnotia.Tests
                 var main = Shown(new FormMain());
                 Assert.True(main.bAutoStart);
                 MyGeneralClass.liveTimer.Interval = 100;
-                for (int i = 0; i < 100 && !main.lblBroadCamp.Text.Contains("ارسال زمانبندی"); i++) Dialogs.Pump(100);
+                for (int i = 0; i < 100 && !main.lblBreadcrumb.Text.Contains("ارسال زمانبندی"); i++) Dialogs.Pump(100);
                 MyGeneralClass.liveTimer.Stop();
-                Assert.Contains("1 صورتحساب ارسال شد، 0 ناموفق", main.lblBroadCamp.Text);
+                Assert.Contains("1 صورتحساب ارسال شد، 0 ناموفق", main.lblBreadcrumb.Text);
                 Assert.Equal("SUCCESS", Field("tbl_Result", "inqStatus", "HeaderNo=" + inside));
                 Assert.Equal("ارسال شده", Field("tbl_Header", "sendstat", "inno='" + inside + "'"));
                 Assert.Equal("0", Field("tbl_Result", "count(*)", "HeaderNo=" + outside));
