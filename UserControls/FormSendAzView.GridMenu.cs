@@ -8,7 +8,7 @@ namespace Solnotia.UserControls
    public partial class FormSendAzView : Form
     {
 
-        private string convert_JsonREsult(object data)
+        private string convert_JsonResult(object data)
         {
             string txt_result_azView = "";
             string txt_result = "";

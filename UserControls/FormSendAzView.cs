@@ -57,7 +57,7 @@ namespace Solnotia.UserControls
                     TaxApiService.Instance.Init(CLIENT_ID, new Pkcs11SignatoryConfig(sKeyID, sPinCode, sdllAddress), new NormalProperties(ClientType.Hardware, ""), Vaturl, null, null);
                 else
                     TaxApiService.Instance.Init(CLIENT_ID, new SignatoryConfig(PRIVATE_KEY, null), new NormalProperties(ClientType.Hardware, ""), Vaturl, null, null);
-                var response = TaxApiService.Instance.TaxApis.GetServerInformation();
+                TaxApiService.Instance.TaxApis.GetServerInformation();
             }
             catch (Exception ex)
             {
@@ -105,21 +105,19 @@ namespace Solnotia.UserControls
         /// </summary>
         public void btnSendIn_Click(object sender, EventArgs e)
         {
-
-            long unixTime = ((DateTimeOffset)DateTime.Now).ToUnixTimeMilliseconds();
-            string s_i = txtinno.Text;
+            string sSendInno = txtinno.Text;
             // Only against the sandbox, an invoice already marked as sent can be resent under a
             // new number. Clearing txttaxid forces a fresh tax id for that number.
             if (Vaturl.Contains("sandboxrc"))
                 if (lbl_TaxIdStat.Text == "ارسال شده")
             {
-                s_i = MyGeneralClass.InputBox("ارسال فاکتور تکراری", " شماره فاکتور جهت ارسال مجدد", s_i);
+                sSendInno = MyGeneralClass.InputBox("ارسال فاکتور تکراری", " شماره فاکتور جهت ارسال مجدد", sSendInno);
                 txttaxid.Text = "";
             }
             TaxApiService_Instance_Init();
             try
             {
-                var token = TaxApiService.Instance.TaxApis.RequestToken();
+                TaxApiService.Instance.TaxApis.RequestToken();
             }
             catch (Exception ex)
             {
@@ -128,24 +126,23 @@ namespace Solnotia.UserControls
             // متغیرهای متداول در دستورات
             string taxid = "";
 
-            List<InvoiceDto> files = new List<InvoiceDto>();
+            List<InvoiceDto> invoices = new List<InvoiceDto>();
 
             //واکشی هدر یک فاکتور
-            string s_hed = "SELECT * FROM View_Header where InNo=@InNo ";
 
             using (SqlConnection con = new SqlConnection(ConnectionString))
             {
-                using (SqlCommand SelectCommand = new SqlCommand(s_hed, con))
+                using (SqlCommand SelectCommand = new SqlCommand("SELECT * FROM View_Header where InNo=@InNo ", con))
                 {
                     SelectCommand.CommandType = CommandType.Text;
                     SelectCommand.Parameters.AddWithValue("@InNo", txtinno.Text);
                     using (SqlDataAdapter sqlAdapter = new SqlDataAdapter(SelectCommand))
                     {
-                        using (DataTable dt_header1 = new DataTable())
+                        using (DataTable dt_header = new DataTable())
                         {
-                            sqlAdapter.Fill(dt_header1);
+                            sqlAdapter.Fill(dt_header);
 
-                            foreach (DataRow dr in dt_header1.Rows)
+                            foreach (DataRow dr in dt_header.Rows)
                             {
                                 DateTime dtdate = DateTime.Now;
                                 try
@@ -166,11 +163,11 @@ namespace Solnotia.UserControls
                                         dtdate.Hour, dtdate.Minute, dtdate.Second, dtdate.Millisecond);
                                     // A tax id already in the text box is reused as is. Only an
                                     // empty box causes a new one to be generated from CLIENT_ID,
-                                    // the invoice number s_i and the parsed date.
+                                    // the invoice number sSendInno and the parsed date.
                                     if (txttaxid.Text != "")
                                         taxid = txttaxid.Text;
                                     else
-                                        taxid = TaxApiService.Instance.TaxIdGenerator.GenerateTaxId(CLIENT_ID, int.Parse(s_i), dtdate);
+                                        taxid = TaxApiService.Instance.TaxIdGenerator.GenerateTaxId(CLIENT_ID, int.Parse(sSendInno), dtdate);
                                 }
                                 catch (Exception ex)
                                 {
@@ -183,14 +180,14 @@ namespace Solnotia.UserControls
                                 }
 
 
-                                InvoiceHeaderDto head = new InvoiceHeaderDto();
+                                InvoiceHeaderDto head;
                                 try
                                 {
                                     head = new InvoiceHeaderDto
                                     {
                                         Inty = int.Parse(dr["Inty"].ToString()),
                                         Inp = int.Parse(dr["Inp"].ToString()),
-                                        Inno = int.Parse(s_i).ToString("X").PadLeft(10, '0'),
+                                        Inno = int.Parse(sSendInno).ToString("X").PadLeft(10, '0'),
                                         Ins = int.Parse(dr["Ins"].ToString()),
                                         Tins = tins,
 
@@ -226,24 +223,24 @@ namespace Solnotia.UserControls
                                     // The tax id is recorded only if it is not already present, so
                                     // repeated sends of the same tax id leave a single row. The
                                     // check and the insert are not done in one transaction.
-                                    using (SqlConnection con11 = new SqlConnection(ConnectionString))
+                                    using (SqlConnection conInoTaxId = new SqlConnection(ConnectionString))
                                     {
-                                        using (SqlCommand SelectCommand11 = new SqlCommand("if(not EXISTS( select distinct TaxTaxId from tbl_InoTaxId  where taxtaxid=@taxid))\r\n" +
-                                            "                                                                                        insert into tbl_InoTaxId select @inno,@indati2m,@taxid  ", con11))
+                                        using (SqlCommand cmdInoTaxId = new SqlCommand("if(not EXISTS( select distinct TaxTaxId from tbl_InoTaxId  where taxtaxid=@taxid))\r\n" +
+                                            "                                                                                        insert into tbl_InoTaxId select @inno,@indati2m,@taxid  ", conInoTaxId))
                                         {
-                                            SelectCommand11.Parameters.AddWithValue("@taxid", head.Taxid.ToString());
-                                            SelectCommand11.Parameters.AddWithValue("@inno", dr["inno"].ToString());
-                                            SelectCommand11.Parameters.AddWithValue("@indati2m", dr["indati2m"].ToString());
+                                            cmdInoTaxId.Parameters.AddWithValue("@taxid", head.Taxid);
+                                            cmdInoTaxId.Parameters.AddWithValue("@inno", dr["inno"].ToString());
+                                            cmdInoTaxId.Parameters.AddWithValue("@indati2m", dr["indati2m"].ToString());
                                             try
                                             {
-                                                con11.Open();
-                                                SelectCommand11.ExecuteNonQuery();
-                                                con11.Close();
+                                                conInoTaxId.Open();
+                                                cmdInoTaxId.ExecuteNonQuery();
+                                                conInoTaxId.Close();
                                             }
-                                            catch (Exception exx)
+                                            catch (Exception ex)
                                             {
-                                                MessageBox.Show("1111  =>" + exx.Message);
-                                                con11.Close();
+                                                MessageBox.Show("1111  =>" + ex.Message);
+                                                conInoTaxId.Close();
                                             }
                                         }
 
@@ -346,43 +343,37 @@ namespace Solnotia.UserControls
                                     }
                                 }
 
-                                InvoiceDto new_file = new InvoiceDto()
+                                InvoiceDto invoice = new InvoiceDto()
                                 {
                                     Body = body,
                                     Header = head,
                                     Payments = payments
 
                                 };
-                                files.Add(new_file);
+                                invoices.Add(invoice);
                             }
 
                             {
                                 // The exact JSON submitted is written next to the working
-                                // directory as json_<s_i>.txt, and an earlier file for the same
+                                // directory as json_<sSendInno>.txt, and an earlier file for the same
                                 // number is overwritten.
-                                string json = Newtonsoft.Json.JsonConvert.SerializeObject(files);
-                                String directory = "";
-                                String FileTitle = "json_" + s_i + ".txt";
-                                String full_file = directory + FileTitle;
-                                String[] arrLines = { json };
-                                File.WriteAllLines(full_file, arrLines);
+                                string json = Newtonsoft.Json.JsonConvert.SerializeObject(invoices);
+                                File.WriteAllLines("json_" + sSendInno + ".txt", new[] { json });
                             }
 
 
-                            var response = TaxApiService.Instance.TaxApis.SendInvoices(files);
+                            var response = TaxApiService.Instance.TaxApis.SendInvoices(invoices);
                             // A non-200 status is reported. With no result (a refused send, or no
                             // header row to send) nothing is asked or stored.
                             if (response.Status != 200)
-                                MessageBox.Show("oxh " + response.Status.ToString());
+                                MessageBox.Show("oxh " + response.Status);
 
                             // Only the first result's reference number is used for the inquiry.
-                            var onr = response.Body?.Result.FirstOrDefault();
-                            if (onr == null) return;
-
-                            string sref = onr.ReferenceNumber;
+                            var firstResult = response.Body?.Result.FirstOrDefault();
+                            if (firstResult == null) return;
 
                             List<string> inq = new List<string>();
-                            inq.Add(sref);
+                            inq.Add(firstResult.ReferenceNumber);
                             // The two-second pause gives the tax system time to process the send
                             // before the status is requested. If processing takes longer, Data may
                             // still be null, and only the shorter insert without inquiry columns
@@ -390,17 +381,12 @@ namespace Solnotia.UserControls
                             Thread.Sleep(2000);
                             var response1 = TaxApiService.Instance.TaxApis.InquiryByReferenceId(inq);
 
-
-                            List<UidAndFiscalId> output = new List<UidAndFiscalId>();
                             // Each result writes one row to tbl_Result with its own uid, reference
                             // number and error; the inquiry columns come from response1[0].
                             foreach (var result in response.Body.Result)
                             {
 
-                                string sXXX = "";
-                                string xx = result.ErrorCode;
-
-                                using (SqlConnection conm = new SqlConnection(ConnectionString))
+                                using (SqlConnection conResult = new SqlConnection(ConnectionString))
                                 {
                                     string stsql = "";
                                     // The insert statement and its parameter set must agree. The
@@ -408,8 +394,7 @@ namespace Solnotia.UserControls
                                     // branch that selects the longer statement.
                                     if (response1[0].Data != null)
                                     {
-                                        string ss1 = response1[0].Data.ToString();
-                                        MessageBox.Show("result " + JsonResultToMsg (ss1));
+                                        MessageBox.Show("result " + JsonResultToMsg(response1[0].Data.ToString()));
 
                                         stsql = @"
 INSERT INTO tbl_Result
@@ -428,26 +413,26 @@ INSERT INTO tbl_Result
 values
 (@HeaderId,@HeaderNo,@Taxid,@uid,@referenceNumber,@errorCode,@errorDetail) ";
 
-                                    using (SqlCommand SelectCommandm = new SqlCommand(stsql, conm))
+                                    using (SqlCommand cmdResult = new SqlCommand(stsql, conResult))
                                     {
-                                        SelectCommandm.Parameters.AddWithValue("@HeaderId", txtID.Text ?? "");
-                                        SelectCommandm.Parameters.AddWithValue("@HeaderNo", s_i ?? "");
-                                        SelectCommandm.Parameters.AddWithValue("@Taxid", taxid ?? "");
-                                        SelectCommandm.Parameters.AddWithValue("@uid", result.Uid ?? "");
-                                        SelectCommandm.Parameters.AddWithValue("@referenceNumber", result.ReferenceNumber ?? "");
-                                        SelectCommandm.Parameters.AddWithValue("@errorCode", xx ?? "");
-                                        SelectCommandm.Parameters.AddWithValue("@errorDetail", result.ErrorDetail ?? "");
+                                        cmdResult.Parameters.AddWithValue("@HeaderId", txtID.Text ?? "");
+                                        cmdResult.Parameters.AddWithValue("@HeaderNo", sSendInno ?? "");
+                                        cmdResult.Parameters.AddWithValue("@Taxid", taxid ?? "");
+                                        cmdResult.Parameters.AddWithValue("@uid", result.Uid ?? "");
+                                        cmdResult.Parameters.AddWithValue("@referenceNumber", result.ReferenceNumber ?? "");
+                                        cmdResult.Parameters.AddWithValue("@errorCode", result.ErrorCode ?? "");
+                                        cmdResult.Parameters.AddWithValue("@errorDetail", result.ErrorDetail ?? "");
                                         if (response1[0].Data != null)
                                         {
-                                            SelectCommandm.Parameters.AddWithValue("@inqStatus", response1[0].Status ?? "");
-                                            SelectCommandm.Parameters.AddWithValue("@inqData", response1[0].Data.ToString());
-                                            SelectCommandm.Parameters.AddWithValue("@inqUid", response1[0].Uid ?? "");
-                                            SelectCommandm.Parameters.AddWithValue("@inqReferenceNumber", response1[0].ReferenceNumber ?? "");
+                                            cmdResult.Parameters.AddWithValue("@inqStatus", response1[0].Status ?? "");
+                                            cmdResult.Parameters.AddWithValue("@inqData", response1[0].Data.ToString());
+                                            cmdResult.Parameters.AddWithValue("@inqUid", response1[0].Uid ?? "");
+                                            cmdResult.Parameters.AddWithValue("@inqReferenceNumber", response1[0].ReferenceNumber ?? "");
                                         }
-                                        conm.Open();
+                                        conResult.Open();
                                         try
                                         {
-                                            SelectCommandm.ExecuteNonQuery();
+                                            cmdResult.ExecuteNonQuery();
                                             // Only a FormMain sender with bRunSp set runs the
                                             // procedures; a click on this form's own button only
                                             // stores the result.
@@ -463,12 +448,12 @@ values
                                                     "                                                declare @TAXID varchar(50)\r\n\r\n\r\n" +
                                                     "                                                select @INNO = cast(HeaderNo as varchar(20)), @ErrorTxt = cast(inqData as varchar(300)), @TAXID = cast(Taxid as varchar(50)) from tbl_Result where referenceNumber=@referenceNumber " +
                                                         (response1[0].Status == "SUCCESS" ? "exec [dbo].[Tax_TrueSend] @INNO,@TAXID " : "exec [dbo].[Tax_ErrorSend] @INNO,@ErrorTxt,@TAXID ");
-                                                using (SqlCommand SelectCommandms = new SqlCommand(stsql, conm))
+                                                using (SqlCommand cmdRunSp = new SqlCommand(stsql, conResult))
                                                 {
-                                                    SelectCommandms.Parameters.AddWithValue("@referenceNumber", response1[0].ReferenceNumber ?? "");
+                                                    cmdRunSp.Parameters.AddWithValue("@referenceNumber", response1[0].ReferenceNumber ?? "");
                                                     try
                                                     {
-                                                        SelectCommandms.ExecuteNonQuery();
+                                                        cmdRunSp.ExecuteNonQuery();
                                                     }
                                                     catch (Exception ex)
                                                     {
@@ -479,7 +464,7 @@ values
                                         }
                                         catch (Exception ex)
                                         { MessageBox.Show("اشکال در ذخیره نتیجه" + ex.Message); }
-                                        conm.Close();
+                                        conResult.Close();
                                     }
                                 }
 
@@ -505,35 +490,33 @@ values
         private void button7_Click(object sender, EventArgs e)
         {
 
-            frmF1 frmwait = new frmF1();
-            frmwait.Owner = this;
-            frmwait.sTable = "tbl_Result";
+            frmF1 frmResults = new frmF1();
+            frmResults.Owner = this;
+            frmResults.sTable = "tbl_Result";
             long headerNo;
             // A numeric invoice number is embedded as an integer literal. Any other text is quoted
             // and escaped through ToSqlStringLiteral, because sWhere is passed as raw SQL text.
-            frmwait.sWhere = " HeaderNo =" + (long.TryParse(txtinno.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out headerNo)
+            frmResults.sWhere = " HeaderNo =" + (long.TryParse(txtinno.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out headerNo)
                 ? headerNo.ToString(CultureInfo.InvariantCulture)
                 : ToSqlStringLiteral(txtinno.Text));
-            frmwait.sGridHeader = "tbl_Result";
-            frmwait.ShowDialog();
+            frmResults.sGridHeader = "tbl_Result";
+            frmResults.ShowDialog();
             // Closing the grid without selecting a row ends the method here, and no inquiry is
             // made.
-            if (frmwait.dataGridView1.CurrentRow == null) return;
+            if (frmResults.dataGridView1.CurrentRow == null) return;
             // A non-empty inqStatus means an earlier inquiry is already stored, so it is shown
             // without contacting the tax system.
-            if (frmwait.dataGridView1.CurrentRow.Cells["inqStatus"].Value.ToString() != "")
+            if (frmResults.dataGridView1.CurrentRow.Cells["inqStatus"].Value.ToString() != "")
             {
-                MessageBox.Show(JsonResultToMsg(frmwait.dataGridView1.CurrentRow.Cells["inqData"].Value.ToString()));
+                MessageBox.Show(JsonResultToMsg(frmResults.dataGridView1.CurrentRow.Cells["inqData"].Value.ToString()));
             }
             else { 
-                long unixTime44 = ((DateTimeOffset)DateTime.Now).ToUnixTimeMilliseconds();
-            
             try
             {
                 TaxApiService_Instance_Init();
                 // A token request is made first only to check connectivity. A failure shows the
                 // message and stops before any inquiry.
-                var token = TaxApiService.Instance.TaxApis.RequestToken();
+                TaxApiService.Instance.TaxApis.RequestToken();
             }
             catch (Exception ex)
             {
@@ -541,43 +524,37 @@ values
             }
 
                 List<string> inq = new List<string>();
-                inq.Add(frmwait.dataGridView1.CurrentRow.Cells["referenceNumber"].Value.ToString());
+                inq.Add(frmResults.dataGridView1.CurrentRow.Cells["referenceNumber"].Value.ToString());
                 // Exactly one reference number is sent, so only response1[0] is read.
                 var response1 = TaxApiService.Instance.TaxApis.InquiryByReferenceId(inq);
 
 
                 if (response1[0].Data != null)
                 {
-                    object result1 =  response1[0].Data;
-                 string ss = convert_JsonREsult ( response1[0].Data);
-                 
-
-
-
-                    MessageBox.Show( ss   );
+                    MessageBox.Show(convert_JsonResult(response1[0].Data));
 
                         // The stored row is matched on the reference number returned by the
                         // inquiry, not on the one read from the grid, and those two values are
                         // assumed to be equal.
                         string stsql = @"update  tbl_Result set inqStatus=@inqStatus,inqData=@inqData,
                     inqUid=@inqUid,inqReferenceNumber=@inqReferenceNumber   where referenceNumber=@referenceNumber";
-                        using (SqlConnection conm = new SqlConnection(ConnectionString))
+                        using (SqlConnection conResult = new SqlConnection(ConnectionString))
                         {
-                            using (SqlCommand SelectCommandm = new SqlCommand(stsql, conm))
+                            using (SqlCommand cmdResult = new SqlCommand(stsql, conResult))
                             {
-                                SelectCommandm.Parameters.AddWithValue("@inqStatus", response1[0].Status ?? "");
-                                SelectCommandm.Parameters.AddWithValue("@inqData", response1[0].Data.ToString());
-                                SelectCommandm.Parameters.AddWithValue("@inqUid", response1[0].Uid ?? "");
-                                SelectCommandm.Parameters.AddWithValue("@inqReferenceNumber", response1[0].ReferenceNumber ?? "");
-                                SelectCommandm.Parameters.AddWithValue("@referenceNumber", response1[0].ReferenceNumber ?? "");
-                                conm.Open();
+                                cmdResult.Parameters.AddWithValue("@inqStatus", response1[0].Status ?? "");
+                                cmdResult.Parameters.AddWithValue("@inqData", response1[0].Data.ToString());
+                                cmdResult.Parameters.AddWithValue("@inqUid", response1[0].Uid ?? "");
+                                cmdResult.Parameters.AddWithValue("@inqReferenceNumber", response1[0].ReferenceNumber ?? "");
+                                cmdResult.Parameters.AddWithValue("@referenceNumber", response1[0].ReferenceNumber ?? "");
+                                conResult.Open();
                                 try
                                 {
-                                    SelectCommandm.ExecuteNonQuery();
+                                    cmdResult.ExecuteNonQuery();
                                 }
                                 catch (Exception ex)
                                 { MessageBox.Show("اشکال در ذخیره نتیجه" + ex.Message); }
-                                conm.Close();
+                                conResult.Close();
                             }
                         }
                 }
@@ -602,23 +579,20 @@ values
         /// </summary>
         public  void fn_Estelam( string sTaxid)
         {
-            frmF1 frmwait = new frmF1();
-            frmwait.Owner = this;
-            frmwait.sTable = "tbl_Result";
-            frmwait.sWhere = " TaxId =" + ToSqlStringLiteral(sTaxid);
-            frmwait.sGridHeader = "tbl_Result";
-            frmwait.StartPosition = FormStartPosition.CenterScreen ;
-            frmwait.ShowDialog();
-            if (frmwait.dataGridView1.CurrentRow == null) return;
-            if (frmwait.dataGridView1.CurrentRow.Cells["inqStatus"].Value.ToString() != "")
+            frmF1 frmResults = new frmF1();
+            frmResults.Owner = this;
+            frmResults.sTable = "tbl_Result";
+            frmResults.sWhere = " TaxId =" + ToSqlStringLiteral(sTaxid);
+            frmResults.sGridHeader = "tbl_Result";
+            frmResults.StartPosition = FormStartPosition.CenterScreen ;
+            frmResults.ShowDialog();
+            if (frmResults.dataGridView1.CurrentRow == null) return;
+            if (frmResults.dataGridView1.CurrentRow.Cells["inqStatus"].Value.ToString() != "")
             {
-                MessageBox.Show(JsonResultToMsg(frmwait.dataGridView1.CurrentRow.Cells["inqData"].Value.ToString()));
+                MessageBox.Show(JsonResultToMsg(frmResults.dataGridView1.CurrentRow.Cells["inqData"].Value.ToString()));
             }
             else
             {
-            long unixTime44 = ((DateTimeOffset)DateTime.Now).ToUnixTimeMilliseconds();
-           
-
             try
             {
                 TaxApiService_Instance_Init ();
@@ -633,36 +607,33 @@ values
             }
 
                 List<string> inq = new List<string>();
-                inq.Add(frmwait.dataGridView1.CurrentRow.Cells["referenceNumber"].Value.ToString());
+                inq.Add(frmResults.dataGridView1.CurrentRow.Cells["referenceNumber"].Value.ToString());
                 var response1 = TaxApiService.Instance.TaxApis.InquiryByReferenceId(inq);
 
 
                 if (response1[0].Data != null)
                 {
-                    object result1 =  response1[0].Data;
-                 string ss = convert_JsonREsult ( response1[0].Data);
-
-                    MessageBox.Show(ss);
+                    MessageBox.Show(convert_JsonResult(response1[0].Data));
 
                     string stsql = @"update  tbl_Result set inqStatus=@inqStatus,inqData=@inqData,
                     inqUid=@inqUid,inqReferenceNumber=@inqReferenceNumber   where referenceNumber=@referenceNumber";
-                    using (SqlConnection conm = new SqlConnection(ConnectionString))
+                    using (SqlConnection conResult = new SqlConnection(ConnectionString))
                     {
-                        using (SqlCommand SelectCommandm = new SqlCommand(stsql, conm))
+                        using (SqlCommand cmdResult = new SqlCommand(stsql, conResult))
                         {
-                            SelectCommandm.Parameters.AddWithValue("@inqStatus", response1[0].Status ?? "");
-                            SelectCommandm.Parameters.AddWithValue("@inqData", response1[0].Data.ToString());
-                            SelectCommandm.Parameters.AddWithValue("@inqUid", response1[0].Uid ?? "");
-                            SelectCommandm.Parameters.AddWithValue("@inqReferenceNumber", response1[0].ReferenceNumber ?? "");
-                            SelectCommandm.Parameters.AddWithValue("@referenceNumber", response1[0].ReferenceNumber ?? "");
-                            conm.Open();
+                            cmdResult.Parameters.AddWithValue("@inqStatus", response1[0].Status ?? "");
+                            cmdResult.Parameters.AddWithValue("@inqData", response1[0].Data.ToString());
+                            cmdResult.Parameters.AddWithValue("@inqUid", response1[0].Uid ?? "");
+                            cmdResult.Parameters.AddWithValue("@inqReferenceNumber", response1[0].ReferenceNumber ?? "");
+                            cmdResult.Parameters.AddWithValue("@referenceNumber", response1[0].ReferenceNumber ?? "");
+                            conResult.Open();
                             try
                             {
-                                SelectCommandm.ExecuteNonQuery();
+                                cmdResult.ExecuteNonQuery();
                             }
                             catch (Exception ex)
                             { MessageBox.Show("اشکال در ذخیره نتیجه" + ex.Message); }
-                            conm.Close();
+                            conResult.Close();
                         }
                     }
                 }

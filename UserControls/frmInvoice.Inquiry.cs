@@ -91,7 +91,7 @@ namespace Solnotia.UserControls
                 // is saved.
                 if (InquiryResult[0].Data != null || expired)
                 {
-                    string result = convert_JsonREsult(InquiryResult[0].Data as object);
+                    string result = convert_JsonResult(InquiryResult[0].Data as object);
                     if (result != "")
                         MessageBox.Show(result);
                     string sql = "update  tbl_Result set inqStatus=@inqStatus,inqData=@inqData," +
@@ -133,7 +133,7 @@ namespace Solnotia.UserControls
         /// Builds a readable summary from the inquiry's JSON payload. A null payload gives an empty
         /// string, and callers use that to skip the message box.
         /// </summary>
-        private string convert_JsonREsult(object data)
+        private string convert_JsonResult(object data)
         {
             string al_data; string str_result = "";
             if (data != null)
