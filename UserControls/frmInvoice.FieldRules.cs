@@ -26,10 +26,10 @@ namespace Solnotia.UserControls
         /// </summary>
         private void txtcap_DoubleClick(object sender, EventArgs e)
         {
-            long m1,m2;
-            Int64.TryParse(txttadis.Text.Replace(",", ""), out m2);
-            Int64.TryParse(txtcap.Text.Replace(",", ""), out m1);
-            txtinsp.Text = (m2 - m1).ToString("N0");
+            long lCap,lTadis;
+            Int64.TryParse(txttadis.Text.Replace(",", ""), out lTadis);
+            Int64.TryParse(txtcap.Text.Replace(",", ""), out lCap);
+            txtinsp.Text = (lTadis - lCap).ToString("N0");
         }
         /// <summary>
         /// Reformats the cash amount and recomputes the credit share. It then picks the settlement
@@ -37,32 +37,32 @@ namespace Solnotia.UserControls
         /// </summary>
         private void txtcap_TextChanged(object sender, EventArgs e)
         {
-            long m1, m2,m3;
-            Int64.TryParse(txtcap.Text.Replace(",", ""), out m1);
-            Int64.TryParse(txtinsp.Text.Replace(",", ""), out m2);
-            Int64.TryParse(txttadis.Text.Replace(",", ""), out m3);
+            long lCap, lInsp,lTadis;
+            Int64.TryParse(txtcap.Text.Replace(",", ""), out lCap);
+            Int64.TryParse(txtinsp.Text.Replace(",", ""), out lInsp);
+            Int64.TryParse(txttadis.Text.Replace(",", ""), out lTadis);
 
             // The handler is detached while it rewrites its own text. Otherwise setting the
             // formatted value would raise TextChanged again and recurse.
             this.txtcap.TextChanged -= new System.EventHandler(this.txtcap_TextChanged);
-            txtcap.Text = m1.ToString("N0");
+            txtcap.Text = lCap.ToString("N0");
             this.txtcap.TextChanged += new System.EventHandler(this.txtcap_TextChanged);
 
             // Credit is the remainder of the total and is clamped at 0. Example: total 1,000,000
             // with cash 1,200,000 gives credit 0, not -200,000.
-            m2 = m3 - m1 > 0 ? m3 - m1 : 0;
-            txtinsp.Text = m2.ToString("N0");
+            lInsp = lTadis - lCap > 0 ? lTadis - lCap : 0;
+            txtinsp.Text = lInsp.ToString("N0");
             // Because credit is clamped, this warning fires only when cash alone exceeds the
             // total.
-            if (m1 + m2 > m3) MessageBox.Show("مجموع مقدار نقد و نسیه نباید از  مجموع مبلغ پس از كسر تخفیف بیشتر شود", "دقت کن");
+            if (lCap + lInsp > lTadis) MessageBox.Show("مجموع مقدار نقد و نسیه نباید از  مجموع مبلغ پس از كسر تخفیف بیشتر شود", "دقت کن");
 
             // When none of the three conditions match, the settlement method is left as it was.
             // This happens with cash 0 and a total of 0.
-            if (m1 == m3) cmbsetm.SelectedIndex = 1;
+            if (lCap == lTadis) cmbsetm.SelectedIndex = 1;
             else
-                if (m2 == m3) cmbsetm.SelectedIndex = 2;
+                if (lInsp == lTadis) cmbsetm.SelectedIndex = 2;
             else
-                    if ((m2 != 0) && (m1 != 0)) cmbsetm.SelectedIndex = 3;
+                    if ((lInsp != 0) && (lCap != 0)) cmbsetm.SelectedIndex = 3;
 
             // Rewriting Text moves the caret to the start, so it is put back at the end to let
             // typing continue.
@@ -120,22 +120,22 @@ namespace Solnotia.UserControls
             // characters make Int64.Parse throw.
             if (txttaxid.Text.Length == 22)
             {
-                string stm = txttaxid.Text.Substring(6, 5);
-                string sstat = txttaxid.Text.Substring(11, 10);
-                Int64 n1 = Int64.Parse(sstat, System.Globalization.NumberStyles.HexNumber);
-                decimal d1 = Int64.Parse(stm, System.Globalization.NumberStyles.HexNumber);
+                string sDaysHex = txttaxid.Text.Substring(6, 5);
+                string sSerialHex = txttaxid.Text.Substring(11, 10);
+                Int64 lSerial = Int64.Parse(sSerialHex, System.Globalization.NumberStyles.HexNumber);
+                Int64 lDays = Int64.Parse(sDaysHex, System.Globalization.NumberStyles.HexNumber);
 
                 DateTime date = new DateTime(1970, 1, 1, 0, 0, 0, 0);
-                date = date.AddDays((double)Math.Round(d1));
+                date = date.AddDays(lDays);
                 // The date is shifted to local time before the Persian year, month and day are
                 // taken.
                 DateTime MiladiDate = date.ToLocalTime();
                 PersianCalendar pc = new PersianCalendar();
-                string sp = pc.GetYear(MiladiDate).ToString("D4") + "/" +
+                string sPersianDate = pc.GetYear(MiladiDate).ToString("D4") + "/" +
                            pc.GetMonth(MiladiDate).ToString("D2") + "/" +
                            pc.GetDayOfMonth(MiladiDate).ToString("D2");
 
-                toolTip1.SetToolTip(txttaxid, "شماره فاکتور : " + n1.ToString() + "  تاریخ  : " + sp);
+                toolTip1.SetToolTip(txttaxid, "شماره فاکتور : " + lSerial + "  تاریخ  : " + sPersianDate);
             }
         } 
         #endregion  
@@ -176,24 +176,24 @@ namespace Solnotia.UserControls
         /// </summary>
         private void btnIrTax_Click(object sender, EventArgs e)
         {
-            string sSTG_LastOut = $@" 
+            string sJoinSuccess = $@" 
                          inner join tbl_Result on tbl_Result.Taxid  collate Arabic_CI_AS = {sT_V_Header}.TaxId  collate Arabic_CI_AS
                          where inqStatus = 'SUCCESS' ";
             frmF1 f1 = new frmF1();
-            f1.sTable = sT_V_Header + " " + sSTG_LastOut;
+            f1.sTable = sT_V_Header + " " + sJoinSuccess;
             f1.sWhere = "";
             f1.sSTGVariable = "List" + sT_V_Header;
             f1.ShowDialog();
             if (f1.dataGridView1.CurrentRow != null)
             {
-                string itaxid = f1.dataGridView1.CurrentRow.Cells["TaxId"].Value.ToString();
+                string sRefTaxId = f1.dataGridView1.CurrentRow.Cells["TaxId"].Value.ToString();
                 // Loading the chosen invoice through txtinno_Leave can change the subject combo,
                 // so the user's choice is saved and restored.
-                int k1 = cmbins.SelectedIndex;
+                int iIns = cmbins.SelectedIndex;
                 txtinno.Text = f1.dataGridView1.CurrentRow.Cells["inno"].Value.ToString();
                 string sInno = txtinno.Text;
                 txtinno_Leave(sender, e);
-                cmbins.SelectedIndex = k1;
+                cmbins.SelectedIndex = iIns;
 
                 // The "-N" tags are set only for the duration of btnNewInno_Click and then
                 // cleared. The new number's buyer fields then keep the values loaded from the
@@ -208,7 +208,7 @@ namespace Solnotia.UserControls
                 txtinno_Leave(sender, e);
                 calc_body_To_Header();
                 // The reference tax ID is set last, after the reload and recalculation have run.
-                txtirtaxid.Text = itaxid;
+                txtirtaxid.Text = sRefTaxId;
             }
         }
 
@@ -427,12 +427,10 @@ insert into tmpbody select * from #mm";
         }
         private void tsmSave_Click(object sender, EventArgs e)
         {
-            DataGridView dataGridView1 = this.dataGridView1;
             SaveDTGV(dataGridView1, "List" + sT_V_Body);
         }
         private void tsmDelete_Click(object sender, EventArgs e)
         {
-            DataGridView dataGridView1 = this.dataGridView1;
             DeleteDTGV(dataGridView1, "List" + sT_V_Body);
         }      
         #endregion
@@ -603,19 +601,19 @@ insert into tmpbody select * from #mm";
         {
             if (cmbinp.SelectedIndex == 3)
             {
-                decimal sterg = 0;
-                decimal ster1 = 0;
-                decimal ster2 = 0;
+                decimal dPrdis = 0;
+                decimal dDis = 0;
+                decimal dAdis = 0;
                 // On a parse failure the remaining values stay 0, so a blank field yields a
                 // partial result rather than an error.
                 try
                 {
-                    sterg= sterg + System.Convert.ToDecimal (txttprdis.Text.Replace(",","")) ;
-                    ster1 = ster1 + System.Convert.ToDecimal( txttdis.Text.Replace(",", ""));
-                    ster2 = ster2 + System.Convert.ToDecimal ( txttadis.Text.Replace(",",""));
+                    dPrdis= dPrdis + System.Convert.ToDecimal (txttprdis.Text.Replace(",","")) ;
+                    dDis = dDis + System.Convert.ToDecimal( txttdis.Text.Replace(",", ""));
+                    dAdis = dAdis + System.Convert.ToDecimal ( txttadis.Text.Replace(",",""));
                 }
                 catch    { }
-                txttodam.Text = ( ster2-(sterg- ster1)).ToString("N0"); 
+                txttodam.Text = ( dAdis-(dPrdis- dDis)).ToString("N0"); 
 
             }
         }

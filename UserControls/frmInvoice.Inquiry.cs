@@ -42,19 +42,17 @@ namespace Solnotia.UserControls
             // Closing the picker with no current row ends the click before any token or service
             // call is made.
             if (frm.dataGridView1.CurrentRow == null) return;
-            // This timestamp is not used further down this method.
-            Int64 timeStamp = new DateTimeOffset(System.DateTime.Now).ToUnixTimeMilliseconds();
             TaxApiService_Instance_Init();
-            var token = TaxApiService.Instance.TaxApis.RequestToken();
-            var economicCode = TaxApiService.Instance.TaxApis.GetEconomicCodeInformation(CLIENT_ID);
-            var fiscalInformation = TaxApiService.Instance.TaxApis.GetFiscalInformation(CLIENT_ID);
+            TaxApiService.Instance.TaxApis.RequestToken();
+            TaxApiService.Instance.TaxApis.GetEconomicCodeInformation(CLIENT_ID);
+            TaxApiService.Instance.TaxApis.GetFiscalInformation(CLIENT_ID);
             List<string> refIds = new List<string>();
             refIds.Add(frm.dataGridView1.CurrentRow.Cells["referenceNumber"].Value.ToString());
 
             var InquiryResult = TaxApiService.Instance.TaxApis.InquiryByReferenceId(refIds);
-            var invoice1 = new List<UidAndFiscalId>();
-            invoice1.Add(new UidAndFiscalId  (frm.dataGridView1.CurrentRow.Cells["uid"].Value.ToString(), CLIENT_ID));
-            var InquiryResultByUid = TaxApiService.Instance.TaxApis.InquiryByUidAndFiscalId(invoice1);
+            var uidAndFiscalIds = new List<UidAndFiscalId>();
+            uidAndFiscalIds.Add(new UidAndFiscalId  (frm.dataGridView1.CurrentRow.Cells["uid"].Value.ToString(), CLIENT_ID));
+            var InquiryResultByUid = TaxApiService.Instance.TaxApis.InquiryByUidAndFiscalId(uidAndFiscalIds);
             bool expired;
             if (InquiryResult.Count == 0 && InquiryResultByUid.Count == 0)
             {
@@ -79,7 +77,7 @@ namespace Solnotia.UserControls
                     // time on both sides.
                     if (!((now - sendDateTime).Days < 3))
                     {
-                        DialogResult dg = FarsiMessageBox.MessageBox.Show("استعلام صورتحساب", "از زمان ارسال صورتحساب بیش از 3 روز گذشته است/آیا میخواهید وضعیت این ارسال به یافت نشده تغییر کند؟؟", (FarsiMessageBox.MessageBox.Buttons)3, (FarsiMessageBox.MessageBox.Icons)1);
+                        DialogResult dg = FarsiMessageBox.MessageBox.Show("استعلام صورتحساب", "از زمان ارسال صورتحساب بیش از 3 روز گذشته است/آیا میخواهید وضعیت این ارسال به یافت نشده تغییر کند؟؟", FarsiMessageBox.MessageBox.Buttons.YesNo, FarsiMessageBox.MessageBox.Icons.Question);
                         if (dg == DialogResult.Yes)
                         {
                             expired = true;
@@ -91,7 +89,7 @@ namespace Solnotia.UserControls
                 // is saved.
                 if (InquiryResult[0].Data != null || expired)
                 {
-                    string result = convert_JsonResult(InquiryResult[0].Data as object);
+                    string result = convert_JsonResult(InquiryResult[0].Data);
                     if (result != "")
                         MessageBox.Show(result);
                     string sql = "update  tbl_Result set inqStatus=@inqStatus,inqData=@inqData," +
@@ -104,7 +102,7 @@ namespace Solnotia.UserControls
                             command.Parameters.AddWithValue("@inqStatus", "" + InquiryResult[0].Status);
                             // When Data is null, which can happen here only through the expiry
                             // path, a fixed text is stored in place of the payload.
-                            command.Parameters.AddWithValue("@inqData", (InquiryResult[0].Data as object) == null ? "گذشتن از موعد" : InquiryResult[0].Data.ToString());
+                            command.Parameters.AddWithValue("@inqData", InquiryResult[0].Data == null ? "گذشتن از موعد" : InquiryResult[0].Data.ToString());
                             command.Parameters.AddWithValue("@inqUid", "" + InquiryResult[0].Uid);
                             command.Parameters.AddWithValue("@inqReferenceNumber", "" + InquiryResult[0].ReferenceNumber);
                             // The WHERE key comes from the service's reply, not from the selected
@@ -135,11 +133,10 @@ namespace Solnotia.UserControls
         /// </summary>
         private string convert_JsonResult(object data)
         {
-            string al_data; string str_result = "";
+            string str_result = "";
             if (data != null)
             {
-                al_data = data.ToString();
-                dynamic dN = Newtonsoft.Json.JsonConvert.DeserializeObject(al_data);
+                dynamic dN = Newtonsoft.Json.JsonConvert.DeserializeObject(data.ToString());
                 dynamic confirmationReferenceId = dN.confirmationReferenceId;
                 dynamic success = dN.success;
                 dynamic warning = dN.warning;
@@ -190,7 +187,7 @@ namespace Solnotia.UserControls
 
         private void txt3ragham_TextChanged(object sender, EventArgs e)
         {
-            if ((sender as TextBox).Text.ToString() == "")
+            if ((sender as TextBox).Text == "")
                 return;
             long number;
             // A failed parse leaves number at 0, so text that is not a number becomes "0". For

@@ -29,7 +29,6 @@ namespace Solnotia.UserControls
                 btnGetTaxId_Click(sender, null); 
                 btnSave_Click(sender, null);
             }
-            long t = new DateTimeOffset(DateTime.Now).ToUnixTimeMilliseconds();
             TaxApiService_Instance_Init();
 
             string taxId;
@@ -55,7 +54,6 @@ namespace Solnotia.UserControls
             
 
             
-                invoices = new List<InvoiceDto>();
                 using (SqlConnection conn = new SqlConnection(ConnectionString))
                 {
 
@@ -95,7 +93,7 @@ namespace Solnotia.UserControls
                                     // and nothing is sent.
                                     try
                                     {
-                                        t1 = pc.ToDateTime(Convert.ToInt32(txtindati2m.Text.ToString().Substring(0, 4)), Convert.ToInt32(txtindati2m.Text.ToString().Substring(5, 2)), Convert.ToInt32(txtindati2m.Text.ToString().Substring(8, 2)), t1.Hour, t1.Minute, t1.Second, t1.Millisecond); ;
+                                        t1 = pc.ToDateTime(Convert.ToInt32(txtindati2m.Text.Substring(0, 4)), Convert.ToInt32(txtindati2m.Text.Substring(5, 2)), Convert.ToInt32(txtindati2m.Text.Substring(8, 2)), t1.Hour, t1.Minute, t1.Second, t1.Millisecond);
                                     }
                                     catch (Exception ex)
                                     {
@@ -110,7 +108,7 @@ namespace Solnotia.UserControls
                                     // the current time, and Cdcd below is then built from today's
                                     // date whenever the row's Cdcd column is not empty.
                                     if (txtCDCD.Text.Length == 10)
-                                        t2 = pc.ToDateTime(Convert.ToInt32(txtCDCD.Text.ToString().Substring(0, 4)), Convert.ToInt32(txtCDCD.Text.ToString().Substring(5, 2)), Convert.ToInt32(txtCDCD.Text.ToString().Substring(8, 2)), 0, 0, 0, 0); ;
+                                        t2 = pc.ToDateTime(Convert.ToInt32(txtCDCD.Text.Substring(0, 4)), Convert.ToInt32(txtCDCD.Text.Substring(5, 2)), Convert.ToInt32(txtCDCD.Text.Substring(8, 2)), 0, 0, 0, 0);
 
                                     // An existing tax id typed on the form wins over a generated
                                     // one. When generated, it depends on CLIENT_ID, the invoice
@@ -176,7 +174,7 @@ namespace Solnotia.UserControls
                                                                                         insert into tbl_InoTaxId select @Inno,@Indati2m,@TaxId  ",
                                                     conn1))
                                             {
-                                                sqlCmd.Parameters.AddWithValue("@TaxId", header.Taxid.ToString());
+                                                sqlCmd.Parameters.AddWithValue("@TaxId", header.Taxid);
                                                 sqlCmd.Parameters.AddWithValue("@Inno", row["inno"].ToString());
                                                 sqlCmd.Parameters.AddWithValue("@Indati2m", row["indati2m"].ToString());
                                                 try
@@ -313,8 +311,8 @@ namespace Solnotia.UserControls
                                 string path = @"C:\Temp\1.log";
                                 if (File.Exists(path))
                                 {
-                                    string txtName = "json_" +  txtinno.Text + ".txt";
-                                    string AllPath = path + txtName;
+                                    string sFileName = "json_" +  txtinno.Text + ".txt";
+                                    string AllPath = path + sFileName;
                                     string[] lines = { json };
                                     File.WriteAllLines(AllPath, lines);
                                 }
@@ -353,9 +351,7 @@ namespace Solnotia.UserControls
                                 // fields, and the status of the first inquiry result.
                                 foreach (PacketResponse msg in sendInvoiceResult.Body.Result)
                                 {
-                                    String  Status = msg.ErrorCode;
-
-                                    using (SqlConnection conn12 = new SqlConnection(ConnectionString))
+                                    using (SqlConnection connResult = new SqlConnection(ConnectionString))
                                     {
 
                                         string sql = "";
@@ -368,9 +364,7 @@ namespace Solnotia.UserControls
                                         // is empty, indexing [0] throws.
                                         if (inquiryResults[0].Data != null)
                                         {
-                                            var ss=     inquiryResults[0].Data.ToString();
-                      
-                                            asData = ss;
+                                            asData = inquiryResults[0].Data.ToString();
                                             
                                             stMsg = JsonResultToMsg(asData);
 
@@ -390,7 +384,7 @@ namespace Solnotia.UserControls
                                             (@HeaderId,@HeaderNo,@Taxid,@uid,@referenceNumber,@errorCode,@errorDetail) ";
 
 
-                                        using (SqlCommand cmd = new SqlCommand(sql, conn12))
+                                        using (SqlCommand cmd = new SqlCommand(sql, connResult))
                                         {
                                             cmd.Parameters.AddWithValue("@HeaderId", txtID.Text);
                                             cmd.Parameters.AddWithValue("@HeaderNo", txtinno.Text);
@@ -405,13 +399,13 @@ namespace Solnotia.UserControls
                                             if (bWithInquiry)
                                             {
                                                 cmd.Parameters.AddWithValue("@inqStatus", "" + inquiryResults[0].Status);
-                                                cmd.Parameters.AddWithValue("@inqData", (inquiryResults[0].Data).ToString());
+                                                cmd.Parameters.AddWithValue("@inqData", inquiryResults[0].Data.ToString());
                                                 cmd.Parameters.AddWithValue("@inqUid", "" + inquiryResults[0].Uid);
                                                 cmd.Parameters.AddWithValue("@inqReferenceNumber", "" + inquiryResults[0].ReferenceNumber);
                                             }
                                             // The connection is opened outside the try, so a
                                             // failure to open is not caught by the handler below.
-                                            conn12.Open();
+                                            connResult.Open();
                                             try
                                             {
                                                 cmd.ExecuteNonQuery();
@@ -422,7 +416,7 @@ namespace Solnotia.UserControls
                                             {
                                                 MessageBox.Show(@"اشکال در انتقال ردیف  " + error.Message);
                                             }
-                                            conn12.Close();
+                                            connResult.Close();
                                        
                                         }
 

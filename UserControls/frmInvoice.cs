@@ -134,8 +134,8 @@ namespace Solnotia.UserControls
             cn.Open();
             try
             {
-                // The parameter names are crossed: rows holding the offset number (@newInno) are
-                // moved back to the temporary number (@tempInno).
+                // Rows holding the offset number (@newInno) are moved back to the temporary number
+                // (@tempInno).
                 SqlCommand cmd = new SqlCommand(@"update tbl_Body set HeaderInNo=@tempInno where HeaderInNo=@newInno", cn);
                 cmd.Parameters.AddWithValue("@tempInno", s_Temp_inno ?? "");
                 cmd.Parameters.AddWithValue("@newInno", News_Temp_inno ?? "");
@@ -167,10 +167,6 @@ namespace Solnotia.UserControls
         {
             #region برای اینکه دوباره نرود و تاریخ جدید مثل قبلی پر بشود
 
-            // Both dates are read before the form is reset and are not restored later; the default
-            // mode below decides the new dates.
-            string sindati2m = txtindati2m.Text;
-            string sindatim = txtindatim.Text;
             groupBox3.Text = "اطلاعات خریدار";
             // The handler is detached while the fields are cleared and restored, so clearing the
             // buyer fields does not fire it.
@@ -241,7 +237,7 @@ namespace Solnotia.UserControls
 
                 // A call to the server confirms the connection; failures only show a message, so
                 // later calls run on whatever state Init left.
-                var response = TaxApiService.Instance.TaxApis.GetServerInformation();
+                TaxApiService.Instance.TaxApis.GetServerInformation();
 
 
             }
@@ -261,7 +257,7 @@ namespace Solnotia.UserControls
             TaxApiService_Instance_Init();
             // The Persian date in yyyy/MM/dd form is turned into a Gregorian DateTime, keeping the
             // hour and minute taken above; 1402/01/15 at 10:30 gives 2023-04-04 10:30.
-            dt2 = pc.ToDateTime(System.Convert.ToInt32(sindati2m.ToString().Substring(0,4)), System.Convert.ToInt32(sindati2m.ToString().Substring(5,2)), System.Convert.ToInt32(sindati2m.ToString().Substring(8,2)), dt2.Hour, dt2.Minute, dt2.Second, dt2.Millisecond);
+            dt2 = pc.ToDateTime(System.Convert.ToInt32(sindati2m.Substring(0,4)), System.Convert.ToInt32(sindati2m.Substring(5,2)), System.Convert.ToInt32(sindati2m.Substring(8,2)), dt2.Hour, dt2.Minute, dt2.Second, dt2.Millisecond);
             // The invoice number must parse as an int, or this throws.
             return TaxApiService.Instance.TaxIdGenerator.GenerateTaxId(CLIENT_ID,int.Parse(sinno),dt2);
         }
