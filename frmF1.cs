@@ -54,10 +54,10 @@ namespace Solnotia
 
 
         }
-        public DataTable fn_Show_List(string strTableName, int mode = 0, string strWhere = "", string sOrder = " order by 1 desc", string DiscriptionTable = "", string sSelectField = "*")
+        public DataTable fn_Show_List(string strTableName, int mode = 0, string strWhere = "", string sOrder = " order by 1 desc", string DescriptionTable = "", string sSelectField = "*")
         {
             sOrder = " " + sOrder;
-            if (DiscriptionTable == "") DiscriptionTable = strTableName;
+            if (DescriptionTable == "") DescriptionTable = strTableName;
             sTable = strTableName;
 
             if (!string.IsNullOrEmpty( strWhere)) strWhere = " where " + strWhere;
@@ -91,7 +91,7 @@ namespace Solnotia
                             dataGridView1.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 
                         this.FormBorderStyle = FormBorderStyle.Sizable;
-                        fn_Set_dataGridViewHeader(DiscriptionTable, dataGridView1);
+                        fn_Set_dataGridViewHeader(DescriptionTable, dataGridView1);
                         MyGeneralClass.LoadDTGV(dataGridView1,(sSTGVariable=="" || sSTGVariable==null )? sTable : sSTGVariable);
                         this.ShowDialog(Owner as Form);
                         return dt_F;
@@ -188,10 +188,10 @@ namespace Solnotia
 
                             try
                             {
-                                var c = (this.ParentForm.Controls.Find("txt" + column.ColumnName, true)).ToList();
-                                if (c.Count > 1)
+                                var textBoxes = (this.ParentForm.Controls.Find("txt" + column.ColumnName, true)).ToList();
+                                if (textBoxes.Count > 1)
                                 {
-                                    foreach (TextBox tx in c)
+                                    foreach (TextBox tx in textBoxes)
                                     {
                                         if (tx != null)
                                         {
@@ -202,9 +202,9 @@ namespace Solnotia
                                         
                                 }
 
-                                else if (c.Count == 1)
+                                else if (textBoxes.Count == 1)
                                 {
-                                    var tx = c[0] as TextBox;
+                                    var tx = textBoxes[0] as TextBox;
 
                                     if (tx != null)        
                                     {
@@ -215,13 +215,13 @@ namespace Solnotia
                                             
                                             if (tx.Tag.ToString().Contains("$"))
                                             {
-                                                decimal sss;
-                                                decimal.TryParse(dt.Rows[0][column.ColumnName].ToString(), out sss);
+                                                decimal dValue;
+                                                decimal.TryParse(dt.Rows[0][column.ColumnName].ToString(), out dValue);
                                                 if (dt.Rows[0][column.ColumnName].ToString().Contains("."))
                                                 {
-                                                    int lngth = sss.ToString().Length - (sss.ToString().IndexOf(".")) - 1 ;
-                                                    tx.Text = sss.ToString("N" + lngth.ToString());
-                                                } else tx.Text = sss.ToString("N0");
+                                                    int iDecimals = dValue.ToString().Length - (dValue.ToString().IndexOf(".")) - 1 ;
+                                                    tx.Text = dValue.ToString("N" + iDecimals.ToString());
+                                                } else tx.Text = dValue.ToString("N0");
 
                                             } 
                                             
@@ -322,17 +322,17 @@ namespace Solnotia
 
             if (dataGridView1.CurrentRow == null) dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[0];
 
-            if (this.ParentForm == null) return (DataTable)dataGridView1.DataSource; ;
+            if (this.ParentForm == null) return (DataTable)dataGridView1.DataSource;
             Form cfrm = this.ParentForm;
 
             if (cfrm.AccessibleName != "")
             {
-                var q = (cfrm.Controls.Find("txt" + cfrm.AccessibleName, true)).FirstOrDefault() as TextBox;
-                if (q != null)
+                var txtKey = (cfrm.Controls.Find("txt" + cfrm.AccessibleName, true)).FirstOrDefault() as TextBox;
+                if (txtKey != null)
                 {
-                    q.Text = dataGridView1.CurrentRow.Cells[cfrm.AccessibleName].Value.ToString();
-                    cfrm.ActiveControl = q;
-                    cfrm.ActiveControl = q.GetNextControl(q, true) as TextBox;
+                    txtKey.Text = dataGridView1.CurrentRow.Cells[cfrm.AccessibleName].Value.ToString();
+                    cfrm.ActiveControl = txtKey;
+                    cfrm.ActiveControl = txtKey.GetNextControl(txtKey, true) as TextBox;
                     return (DataTable)dataGridView1.DataSource;
                 }
             }
@@ -352,7 +352,7 @@ namespace Solnotia
                 if (chb != null)
                 {
 
-                    chb.Checked = dataGridView1.CurrentRow.Cells[column.Name].Value.ToString() == "1" ? true : false;
+                    chb.Checked = dataGridView1.CurrentRow.Cells[column.Name].Value.ToString() == "1";
                     if (dataGridView1.CurrentRow.Cells[column.Name].ValueType.Name == "Boolean")
                     {
                         chb.Checked = System.Convert.ToBoolean(dataGridView1.CurrentRow.Cells[column.Name].Value);
@@ -397,7 +397,7 @@ namespace Solnotia
 
 
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtSearch_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -494,7 +494,7 @@ namespace Solnotia
 
         public void fn_Set_dataGridViewHeader(string pTableName, DataGridView dgv1, bool bMultiTable = true)
         {
-            string spN = @"SELECT  COLUMN_NAME AS ColumnName, ORDINAL_POSITION AS Postion,prop.value AS [Description] FROM INFORMATION_SCHEMA.TABLES AS tbl INNER JOIN INFORMATION_SCHEMA.COLUMNS AS col ON col.TABLE_NAME = tbl.TABLE_NAME INNER JOIN sys.columns AS sc ON sc.object_id = OBJECT_ID(tbl.TABLE_SCHEMA + '.' + tbl.TABLE_NAME) AND sc.name = col.COLUMN_NAME LEFT JOIN sys.extended_properties prop ON prop.major_id = sc.object_id AND prop.minor_id = sc.column_id AND prop.name = 'MS_Description' WHERE tbl.TABLE_NAME = @TableName ORDER BY col.ORDINAL_POSITION";
+            string sql = @"SELECT  COLUMN_NAME AS ColumnName, ORDINAL_POSITION AS Postion,prop.value AS [Description] FROM INFORMATION_SCHEMA.TABLES AS tbl INNER JOIN INFORMATION_SCHEMA.COLUMNS AS col ON col.TABLE_NAME = tbl.TABLE_NAME INNER JOIN sys.columns AS sc ON sc.object_id = OBJECT_ID(tbl.TABLE_SCHEMA + '.' + tbl.TABLE_NAME) AND sc.name = col.COLUMN_NAME LEFT JOIN sys.extended_properties prop ON prop.major_id = sc.object_id AND prop.minor_id = sc.column_id AND prop.name = 'MS_Description' WHERE tbl.TABLE_NAME = @TableName ORDER BY col.ORDINAL_POSITION";
 
             try
             {
@@ -502,7 +502,7 @@ namespace Solnotia
                 using (SqlCommand comm = new SqlCommand())
                 {
                     comm.Connection = conn;
-                    comm.CommandText = spN;
+                    comm.CommandText = sql;
                     comm.Parameters.AddWithValue("@TableName", pTableName);
                     conn.Open();
                     SqlDataAdapter adpt = new SqlDataAdapter(comm);
@@ -513,9 +513,6 @@ namespace Solnotia
                     {
                         try
                         {
-                            var well = dt.Select("ColumnName='" + dgv1.Columns[i].Name + "'")[0]["Description"].ToString();
-                            well = dt.Select("ColumnName='" + dgv1.Columns[i].Name + "'")[0]["Description"].ToString();
-                            well = dt.Select("ColumnName='" + dgv1.Columns[i].Name + "'")[0]["Description"].ToString();
                             if (bMultiTable)
                             {
                                 if (dt.Select("ColumnName='" + dgv1.Columns[i].Name + "'")[0]["Description"].ToString() != "") dgv1.Columns[i].HeaderText = dt.Select("ColumnName='" + dgv1.Columns[i].Name + "'")[0]["Description"].ToString();
