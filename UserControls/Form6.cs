@@ -24,7 +24,7 @@ namespace Solnotia.UserControls
         /// <summary>
         /// Starts as null, so callers must check it before use.
         /// </summary>
-        public frmInvoice f4
+        public frmInvoice fInvoice
         {
             get;
             set;
@@ -54,8 +54,8 @@ namespace Solnotia.UserControls
         private void Form6_Load(object sender, EventArgs e)
         {
             // The callers don't set bNewIn: the invoice is new while its save button says so.
-            if (f4 != null)
-                bNewIn = Convert.ToString(f4.Controls.Find("btnSave", true).FirstOrDefault()?.Tag).Contains("جدید");
+            if (fInvoice != null)
+                bNewIn = Convert.ToString(fInvoice.Controls.Find("btnSave", true).FirstOrDefault()?.Tag).Contains("جدید");
             if (txtPayMentRow.Text == "") return;
             DataRow row = frmBody.fn_LoadRow(this, ConnectionString, sTable, "PayMentRow", txtHeaderInNo, txtPayMentRow);
             // The payment method's code is its index in the list.

@@ -25,7 +25,7 @@ namespace Solnotia.UserControls
         /// <summary>
         /// Starts as null, so callers must check it before use.
         /// </summary>
-        public frmInvoice f4
+        public frmInvoice fInvoice
         {
             get;
             set;

@@ -269,7 +269,7 @@ namespace Solnotia.UserControls
         private void dataGridView2_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             Form6 frm = new Form6();
-            frm.f4 = this;
+            frm.fInvoice = this;
             frm.txtHeaderInNo.Text = txtinno.Text;
             frm.txtPayMentRow.Text = dataGridView2.CurrentRow.Cells["PayMentRow"].Value.ToString();
             frm.ShowDialog();
@@ -289,7 +289,7 @@ namespace Solnotia.UserControls
         private void button3_Click(object sender, EventArgs e)
         {
             Form6 frm = new Form6();
-            frm.f4 = this;
+            frm.fInvoice = this;
             frm.txtHeaderInNo.Text = txtinno.Text;
             // The payment is tied to the current invoice, so its header number cannot be edited in
             // the dialog.
@@ -391,7 +391,7 @@ namespace Solnotia.UserControls
         private void fn_ShowfrmBody(string sBodyRow)
         {
             frmBody frm = new frmBody();
-            frm.f4 = this;
+            frm.fInvoice = this;
             frm.bNewIn = btnSave.Tag.ToString().Contains("جدید");
             frm.txtHeaderInNo.Text = frm.bNewIn ? s_Temp_inno : txtinno.Text;
             frm.txtBodyRow.Text = sBodyRow;

@@ -1554,7 +1554,7 @@ public partial class frmMoghayerat : Form
         btnImportKH.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         btnImportKH.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
         btnImportKH.UseVisualStyleBackColor = true;
-        btnImportKH.Click += button3_Click;
+        btnImportKH.Click += btnImportKH_Click;
         tabPage3.Controls.Add(tableLayoutPanel17);
         tabPage3.Location = new System.Drawing.Point(4, 35);
         tabPage3.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

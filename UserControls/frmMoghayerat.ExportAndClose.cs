@@ -50,24 +50,24 @@ namespace Solnotia.UserControls
         {
             System.Windows.Forms.DataGridView tmpGrid = dataGridView2;
 
-            System.Windows.Forms.SaveFileDialog SaveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            SaveFileDialog1.Filter = "Xls|*.xls";
-            SaveFileDialog1.FileName = "Zalnomex_Export_Kharid";
-            if (SaveFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
+            saveFileDialog.Filter = "Xls|*.xls";
+            saveFileDialog.FileName = "Zalnomex_Export_Kharid";
+            if (saveFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 return;
-            MyGeneralClass.ExportGridToExcel(ref tmpGrid, SaveFileDialog1.FileName + (SaveFileDialog1.FileName.Contains(".xls") ? "" : ".xls"), false);
+            MyGeneralClass.ExportGridToExcel(ref tmpGrid, saveFileDialog.FileName + (saveFileDialog.FileName.Contains(".xls") ? "" : ".xls"), false);
         }
 
         private void btnXlsExportF_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.DataGridView tmpGrid = dataGridView1;
 
-            System.Windows.Forms.SaveFileDialog SaveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            SaveFileDialog1.Filter = "Xls|*.xls";
-            SaveFileDialog1.FileName = "Zalnomex_Export_Forush";
-            if (SaveFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
+            saveFileDialog.Filter = "Xls|*.xls";
+            saveFileDialog.FileName = "Zalnomex_Export_Forush";
+            if (saveFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 return;
-            MyGeneralClass.ExportGridToExcel(ref tmpGrid, SaveFileDialog1.FileName + (SaveFileDialog1.FileName.Contains(".xls") ? "" : ".xls"), false);
+            MyGeneralClass.ExportGridToExcel(ref tmpGrid, saveFileDialog.FileName + (saveFileDialog.FileName.Contains(".xls") ? "" : ".xls"), false);
         }
 
         protected override void Dispose(bool disposing)

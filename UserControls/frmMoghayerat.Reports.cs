@@ -96,14 +96,14 @@ namespace Solnotia.UserControls
             foreach (string a in sAmounts)
                 sSame += $" and isnull(h.{a},0) = isnull(s.{a},0)";
             SqlCommand cmd = new SqlCommand();
-            sPublicWher = fn_Where(cmd, comboBox1, cmbins, txtinno, txtAzDate, txtTaDate, comboBox2, comboBox3, txtbid1);
+            sPublicWhere = fn_Where(cmd, comboBox1, cmbins, txtinno, txtAzDate, txtTaDate, comboBox2, comboBox3, txtbid1);
             cmd.CommandText = "select kind as \"نوع مغایرت\", taxid as \"شماره منحصر به فرد مالیاتی\", inno as \"شماره صورتحساب\", indatim as \"تاریخ صدور\", ins as \"موضوع صورتحساب\", person as \"خریدار\""
                 + sCols + ", sid from (select case when h.taxid is null then 3 when s.taxid is null then 4 when 1=1" + sSame + " then 1 else 2 end as kind,"
                 + " coalesce(h.taxid, s.taxid) as taxid, coalesce(h.inno, s.inno) as inno, coalesce(h.indatim, s.indatim) as indatim,"
                 + " coalesce(h.ins, s.ins) as ins, coalesce(s.person, h.bid) as person,"
                 + " h.tprdis, h.tdis, h.tadis, h.tvam, h.todam, h.tbill, s.tprdis as mtprdis, s.tdis as mtdis, s.tadis as mtadis, s.tvam as mtvam, s.todam as mtodam, s.tbill as mtbill, s.id as sid"
                 + " from (select * from tbl_Header where taxid in (select taxid from tbl_Result)) h full outer join tbl_samaneforush s on s.taxid = h.taxid) t"
-                + sPublicWher + " order by indatim, inno";
+                + sPublicWhere + " order by indatim, inno";
             try
             {
                 DataTable dt = fn_Fill(cmd);
@@ -137,10 +137,10 @@ namespace Solnotia.UserControls
             for (int i = 0; i < sAmounts.Length; i++)
                 sCols += $", {sAmounts[i]} as \"{sAmountTitles[i]}\"";
             SqlCommand cmd = new SqlCommand();
-            sPublicWher = fn_Where(cmd, comboBox4, comboBox5, textBox2, textBox3, textBox4, cmbSal2, cmbFasl2, txttins1);
+            sPublicWhere = fn_Where(cmd, comboBox4, comboBox5, textBox2, textBox3, textBox4, cmbSal2, cmbFasl2, txttins1);
             // Purchases are only on the portal's side: every row is of kind 3.
             cmd.CommandText = "select taxid as \"شماره منحصر به فرد مالیاتی\", inno as \"شماره صورتحساب\", indatim as \"تاریخ صدور\", ins as \"موضوع صورتحساب\", person as \"فروشنده\""
-                + sCols + ", importdate as \"تاریخ ورود\", id from (select 3 as kind, k.* from tbl_samanekharid k) t" + sPublicWher + " order by indatim, inno";
+                + sCols + ", importdate as \"تاریخ ورود\", id from (select 3 as kind, k.* from tbl_samanekharid k) t" + sPublicWhere + " order by indatim, inno";
             try
             {
                 DataTable dt = fn_Fill(cmd);
@@ -229,7 +229,7 @@ namespace Solnotia.UserControls
             btnFilter_Click(btnFilter, null);
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnImportKH_Click(object sender, EventArgs e)
         {
             fn_ImportXls("tbl_samanekharid", "فروشنده");
             btnFilterKH_Click(btnFilterKH, null);
@@ -286,12 +286,12 @@ namespace Solnotia.UserControls
             DataGridView dgv = (DataGridView)sender;
             if (e.RowIndex < 0)
                 return;
-            string s = dgv.Columns[e.ColumnIndex].Name;
-            string s2 = s.EndsWith(" سامانه") ? s.Replace(" سامانه", " نرم افزار") : s.Replace(" نرم افزار", " سامانه");
-            if (s2 == s || !dgv.Columns.Contains(s2))
+            string sColumn = dgv.Columns[e.ColumnIndex].Name;
+            string sPairColumn = sColumn.EndsWith(" سامانه") ? sColumn.Replace(" سامانه", " نرم افزار") : sColumn.Replace(" نرم افزار", " سامانه");
+            if (sPairColumn == sColumn || !dgv.Columns.Contains(sPairColumn))
                 return;
-            object o2 = dgv.Rows[e.RowIndex].Cells[s2].Value;
-            if (e.Value != null && e.Value != DBNull.Value && o2 != null && o2 != DBNull.Value && Convert.ToDecimal(e.Value) != Convert.ToDecimal(o2))
+            object oPairValue = dgv.Rows[e.RowIndex].Cells[sPairColumn].Value;
+            if (e.Value != null && e.Value != DBNull.Value && oPairValue != null && oPairValue != DBNull.Value && Convert.ToDecimal(e.Value) != Convert.ToDecimal(oPairValue))
             {
                 e.CellStyle.BackColor = System.Drawing.Color.LightCoral;
             }
@@ -319,8 +319,8 @@ namespace Solnotia.UserControls
             for (int i = 0; i < sAmounts.Length; i++)
                 sCols += $", sum({sAmounts[i]}) as \"{sAmountTitles[i]}\"";
             SqlCommand cmd = new SqlCommand();
-            sPublicWher = fn_Where(cmd, null, cmbSubject3, txtIno3, txtAz3, txtTa3, cmbSal3, cmbFasl3, null);
-            cmd.CommandText = "select code as \"کد\", count(*) as \"تعداد\"" + sCols + " from " + fn_EzSource() + sPublicWher + " group by code";
+            sPublicWhere = fn_Where(cmd, null, cmbSubject3, txtIno3, txtAz3, txtTa3, cmbSal3, cmbFasl3, null);
+            cmd.CommandText = "select code as \"کد\", count(*) as \"تعداد\"" + sCols + " from " + fn_EzSource() + sPublicWhere + " group by code";
             try
             {
                 DataTable dt = fn_Fill(cmd);
@@ -405,12 +405,12 @@ namespace Solnotia.UserControls
         {
             DataGridView tmpGrid = dataGridView4.Visible ? dataGridView4 : dataGridView3;
 
-            SaveFileDialog SaveFileDialog1 = new SaveFileDialog();
-            SaveFileDialog1.Filter = "Xls|*.xls";
-            SaveFileDialog1.FileName = "Export_Ezharnameh";
-            if (SaveFileDialog1.ShowDialog() != DialogResult.OK)
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "Xls|*.xls";
+            saveFileDialog.FileName = "Export_Ezharnameh";
+            if (saveFileDialog.ShowDialog() != DialogResult.OK)
                 return;
-            MyGeneralClass.ExportGridToExcel(ref tmpGrid, SaveFileDialog1.FileName + (SaveFileDialog1.FileName.Contains(".xls") ? "" : ".xls"), false);
+            MyGeneralClass.ExportGridToExcel(ref tmpGrid, saveFileDialog.FileName + (saveFileDialog.FileName.Contains(".xls") ? "" : ".xls"), false);
         }
 
         private void button1_Click(object sender, EventArgs e)

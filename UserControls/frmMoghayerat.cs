@@ -5,7 +5,7 @@ namespace Solnotia.UserControls
 {
     public partial class frmMoghayerat : Form
     {
-        public string sPublicWher;
+        public string sPublicWhere;
         public string sClient_ID;
         /// <summary>
         /// Static, so all frmMoghayerat instances share this value.

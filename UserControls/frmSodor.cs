@@ -17,7 +17,7 @@ namespace Solnotia.UserControls
         /// </summary>
         public bool bSendSchedule;
         public string sSendScheduleMsg;
-        public string sPublicWher;
+        public string sPublicWhere;
         /// <summary>
         /// These radio buttons are public so other forms can select a filter directly.
         /// </summary>
@@ -75,27 +75,27 @@ namespace Solnotia.UserControls
         const string sStat = "dbo.CheckStat(" + sTaxId + ")";
 
         /// <summary>
-        /// Keeps the WHERE of the checked filter in sPublicWher and lists the invoices. The texts
+        /// Keeps the WHERE of the checked filter in sPublicWhere and lists the invoices. The texts
         /// are those dbo.CheckStat returns; "not sent" is any other text.
         /// </summary>
         private void fn_Filter()
         {
-            if (rbAll.Checked) sPublicWher = "1=1";
-            if (rbNotSend.Checked) sPublicWher = sStat + " NOT IN (N'ارسال شده', N'ارسال و در صف انتظار') AND " + sStat + " NOT LIKE N'%خطا%'";
-            if (rbPending.Checked) sPublicWher = sStat + " = N'ارسال و در صف انتظار'";
-            if (rbSendOk.Checked) sPublicWher = sStat + " = N'ارسال شده'";
-            if (rbError.Checked) sPublicWher = sStat + " LIKE N'%خطا%'";
+            if (rbAll.Checked) sPublicWhere = "1=1";
+            if (rbNotSend.Checked) sPublicWhere = sStat + " NOT IN (N'ارسال شده', N'ارسال و در صف انتظار') AND " + sStat + " NOT LIKE N'%خطا%'";
+            if (rbPending.Checked) sPublicWhere = sStat + " = N'ارسال و در صف انتظار'";
+            if (rbSendOk.Checked) sPublicWhere = sStat + " = N'ارسال شده'";
+            if (rbError.Checked) sPublicWhere = sStat + " LIKE N'%خطا%'";
             fn_ShowList();
         }
 
         /// <summary>
-        /// The invoices of tbl_Header (View_Header when bByView) under sPublicWher, each with its
+        /// The invoices of tbl_Header (View_Header when bByView) under sPublicWhere, each with its
         /// tax id and its send status in the column stat.
         /// </summary>
         public void fn_ShowList()
         {
             string sTable = bByView ? "View_Header" : "tbl_Header";
-            string sql = "SELECT id, inno, indatim, tinb, tbill, " + sTaxId + " AS TaxId, " + sStat + " AS stat FROM " + sTable + " H WHERE " + sPublicWher
+            string sql = "SELECT id, inno, indatim, tinb, tbill, " + sTaxId + " AS TaxId, " + sStat + " AS stat FROM " + sTable + " H WHERE " + sPublicWhere
                 + (string.IsNullOrEmpty(sAzDate) ? "" : " AND indatim BETWEEN @AzDate AND @TaDate") + " ORDER BY id DESC";
             DataTable dt = new DataTable();
             using (SqlConnection conn = new SqlConnection(ConnectionString))
