@@ -57,8 +57,8 @@ namespace Solnotia.UserControls
                 txtTaDate.Text = dr["TaDate"].ToString();
                 txtAzSaat.Text = dr["AzSaat"].ToString();
                 txtTaSaat.Text = dr["TaSaat"].ToString();
-                chbStartAuto.Checked = (dr["StartAuto"] != null && dr["StartAuto"].ToString() != ""  && dr["StartAuto"].ToString().ToUpper() != "FALSE") ? true : false;
-                chbRunSP.Checked = (dr["RunSP"] != null && dr["RunSP"].ToString() != ""  && dr["RunSP"].ToString().ToUpper() != "FALSE") ? true : false;
+                chbStartAuto.Checked = (dr["StartAuto"] != null && dr["StartAuto"].ToString() != ""  && dr["StartAuto"].ToString().ToUpper() != "FALSE");
+                chbRunSP.Checked = (dr["RunSP"] != null && dr["RunSP"].ToString() != ""  && dr["RunSP"].ToString().ToUpper() != "FALSE");
                 
                 btnSave.Tag = "ویرایش";
             }
@@ -99,8 +99,7 @@ namespace Solnotia.UserControls
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            UC_Dashboard ud = new UC_Dashboard();
-            MyGeneralClass.AddControlToPanel(ud, (FormMain)this.ParentForm);
+            MyGeneralClass.AddControlToPanel(new UC_Dashboard(), (FormMain)this.ParentForm);
 
         }
 

@@ -196,7 +196,7 @@ namespace Solnotia.UserControls
 
             // path1 keeps the physical path up to and including its last backslash, e.g.
             // "C:\Data\Acc.mdf" gives "C:\Data\".
-            string sqlFilePath = @"
+            string sqlDbFiles = @"
 SELECT
 sd.[Name] AS [databaseName]
 ,mf.name as [FileLogicalName]
@@ -212,37 +212,35 @@ ORDER BY sd.database_id";
             using (SqlConnection conn = new SqlConnection(ConnectionString))
             {
                 conn.Open();
-                string fileMdf = "";
-                string bakName = "";
+                string dataFolder = "";
+                string sourceDbName = "";
                 string mdfLogical = "";
-                string filesPath = "";
-                string lDFILE = "";
+                string logFolder = "";
                 string ldfLogical = "";
-                using (SqlCommand cmd = new SqlCommand(sqlFilePath, conn))
+                using (SqlCommand cmd = new SqlCommand(sqlDbFiles, conn))
                 {
                     cmd.Parameters.AddWithValue("@dbName", cmbNameDb.Text);
                     try
                     {
-                        int temp = cmd.ExecuteNonQuery();
-                        using (SqlDataAdapter ss = new SqlDataAdapter(cmd))
+                        cmd.ExecuteNonQuery();
+                        using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))
                         {
-                            using (DataTable dd = new DataTable())
+                            using (DataTable files = new DataTable())
                             {
-                                ss.Fill(dd);
-                                foreach (DataRow r in dd.Rows)
+                                adapter.Fill(files);
+                                foreach (DataRow r in files.Rows)
                                 {
-                                    // Files are sorted by extension. When several files match, the
-                                    // last row read wins.
+                                    // Each file is told by its extension. When several files match,
+                                    // the last row read wins.
                                     if (r["PhysicalLocation"].ToString().ToUpper().Contains(".MDF"))
                                     {
-                                        fileMdf = r["path1"].ToString();
-                                        bakName = r["databaseName"].ToString();
+                                        dataFolder = r["path1"].ToString();
+                                        sourceDbName = r["databaseName"].ToString();
                                         mdfLogical = r["FileLogicalName"].ToString();
                                     }
                                     if (r["PhysicalLocation"].ToString().ToUpper().Contains(".LDF"))
                                     {
-                                        filesPath = r["path1"].ToString();
-                                        lDFILE = r["databaseName"].ToString();
+                                        logFolder = r["path1"].ToString();
                                         ldfLogical = r["FileLogicalName"].ToString();
                                     }
                                 }
@@ -258,40 +256,39 @@ ORDER BY sd.database_id";
                         return;
                     }
                 }
-                string proot = fileMdf;
                 // Going up one level from the source data folder and adding the new name gives the
                 // suggested folder, e.g. "C:\Data\" with new name "NewCo" gives "C:\NewCo\".
-                string FullPagePath = System.IO.Path.GetFullPath(System.IO.Path.Combine(proot, "..\\"));
-                fileMdf = FullPagePath + txtNewDBN.Text+"\\";
+                string parentFolder = System.IO.Path.GetFullPath(System.IO.Path.Combine(dataFolder, "..\\"));
+                dataFolder = parentFolder + txtNewDBN.Text+"\\";
                 // The user may change the suggested folder. File names are appended to this text
                 // directly, so it has to end with a path separator.
-                fileMdf = MyGeneralClass.InputBox("مسیر","مسیر مورد نظر را وارد کنید", fileMdf);
+                dataFolder = MyGeneralClass.InputBox("مسیر","مسیر مورد نظر را وارد کنید", dataFolder);
                 // A cancelled or emptied box creates nothing.
-                if (fileMdf == "") return;
+                if (dataFolder == "") return;
                 // BACKUP and RESTORE paths are resolved by SQL Server on its own machine, but this
                 // folder is created on the machine running the form.
-                if (!System.IO.Directory.Exists(fileMdf))
-                    System.IO.Directory.CreateDirectory(fileMdf);
+                if (!System.IO.Directory.Exists(dataFolder))
+                    System.IO.Directory.CreateDirectory(dataFolder);
                 // The log file goes into the same folder as the data file, replacing the log
                 // folder read above.
-                filesPath = fileMdf;
+                logFolder = dataFolder;
                 // The source is backed up into the chosen folder and then restored under the new
                 // name. The MOVE clauses give the copy its own files, so it does not collide with
                 // the source's files. For source "Acc" and folder "C:\NewCo\" this writes
                 // "C:\NewCo\Acc_Bak.bak", "C:\NewCo\NewCo.mdf" and "C:\NewCo\NewCo_log.ldf". INIT
                 // overwrites any backup already in that file.
-                string sqlFilePath2 = @"
+                string sqlBackupRestore = @"
 SELECT  physical_name,name FROM sys.database_files
 
-backup database " + SqlName(bakName) + @"
-to disk = '"+ SqlText(fileMdf + bakName) + "_Bak.bak'\r\n" + @"
+backup database " + SqlName(sourceDbName) + @"
+to disk = '"+ SqlText(dataFolder + sourceDbName) + "_Bak.bak'\r\n" + @"
 with init, stats = 10;
 
             restore database " + SqlName(txtNewDBN.Text) + @"
-            from disk = '"+ SqlText(fileMdf + bakName) +@"_Bak.bak'
+            from disk = '"+ SqlText(dataFolder + sourceDbName) +@"_Bak.bak'
 with stats = 10, recovery,
-move '"+ SqlText(mdfLogical) + "' to '"+ SqlText(fileMdf + txtNewDBN.Text) + ".mdf',\r\nmove '" + SqlText(ldfLogical) + "' to '" + SqlText(filesPath + txtNewDBN.Text) + @"_log.ldf' ";
-                using (SqlCommand cmd = new SqlCommand(sqlFilePath2, conn))
+move '"+ SqlText(mdfLogical) + "' to '"+ SqlText(dataFolder + txtNewDBN.Text) + ".mdf',\r\nmove '" + SqlText(ldfLogical) + "' to '" + SqlText(logFolder + txtNewDBN.Text) + @"_log.ldf' ";
+                using (SqlCommand cmd = new SqlCommand(sqlBackupRestore, conn))
                 {
                     try
                     {
@@ -352,22 +349,22 @@ move '"+ SqlText(mdfLogical) + "' to '"+ SqlText(fileMdf + txtNewDBN.Text) + ".m
             FolderBrowserDialog fbd = new FolderBrowserDialog();
 
             DialogResult result = fbd.ShowDialog();
-            string foldeName = "",newfoldeName = "";
+            string folderName = "",newFolderName = "";
             if (result == DialogResult.OK)
             {
-                foldeName = fbd.SelectedPath;
+                folderName = fbd.SelectedPath;
             }
             result = fbd.ShowDialog();
             if (result == DialogResult.OK)
             {
-                newfoldeName = fbd.SelectedPath;
+                newFolderName = fbd.SelectedPath;
             }
             // Copies only the top-level files of the first chosen folder into the second one,
             // overwriting files with the same name; a cancelled choice copies nothing.
-            if (foldeName == "" || newfoldeName == "") return;
-            System.IO.Directory.CreateDirectory(newfoldeName);
-            foreach (string file in System.IO.Directory.GetFiles(foldeName))
-                System.IO.File.Copy(file, System.IO.Path.Combine(newfoldeName, System.IO.Path.GetFileName(file)), true);
+            if (folderName == "" || newFolderName == "") return;
+            System.IO.Directory.CreateDirectory(newFolderName);
+            foreach (string file in System.IO.Directory.GetFiles(folderName))
+                System.IO.File.Copy(file, System.IO.Path.Combine(newFolderName, System.IO.Path.GetFileName(file)), true);
 
         }
     }
