@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Solnotia.Tests
 {
-    /// <summary>Jobs 7 and 10: the buyer of an invoice, and the rules of its fields.</summary>
+    /// <summary>The buyer of an invoice, and the rules of its fields.</summary>
     public class BuyerAndFieldRuleTests : Ui
     {
         [Fact]

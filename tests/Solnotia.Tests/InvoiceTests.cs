@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Solnotia.Tests
 {
-    /// <summary>Jobs 3 to 9: an invoice entered, saved, reloaded, given its tax id, sent, inquired, printed and deleted.</summary>
+    /// <summary>An invoice entered, saved, reloaded, given its tax id, sent, inquired, printed and deleted.</summary>
     public class InvoiceTests : Ui
     {
         static readonly string Today = Persian(DateTime.Now);

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Solnotia.Tests
 {
-    /// <summary>Job 11: the lookup grid lists, searches, picks, exports and keeps its column layout.</summary>
+    /// <summary>The lookup grid lists, searches, picks, exports and keeps its column layout.</summary>
     public class LookupTests : Ui
     {
         static frmF1 Lookup() => Shown(new frmF1 { sTable = "tbl_Kharidar", sGridHeader = "tbl_Kharidar", sSTGVariable = "Listtbl_Kharidar" });

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Solnotia.Tests
 {
-    /// <summary>Jobs 1 and 2: the main window starts on the dashboard; each menu button opens its screen.</summary>
+    /// <summary>The main window starts on the dashboard; each menu button opens its screen.</summary>
     public class MainWindowTests : Ui
     {
         static Form Screen(FormMain main) => main.MainPanel.Controls.OfType<Form>().Single();

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Solnotia.Tests
 {
-    /// <summary>Job 16: the portal's files against the program's invoices, the default VAT return, export and news.</summary>
+    /// <summary>The portal's files against the program's invoices, the default VAT return, export and news.</summary>
     public class ReportsTests : Ui
     {
         static readonly string[] Titles = { "شماره منحصر به فرد مالیاتی", "شماره صورتحساب", "تاریخ صدور", "موضوع صورتحساب", "{0}",

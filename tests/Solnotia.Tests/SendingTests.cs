@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Solnotia.Tests
 {
-    /// <summary>Jobs 12 to 14: sending from the views, the list by send status, and the scheduled sending.</summary>
+    /// <summary>Sending from the views, the list by send status, and the scheduled sending.</summary>
     public class SendingTests : Ui
     {
         static string Saved(Action<frmInvoice> before = null)

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Solnotia.Tests
 {
-    /// <summary>Jobs 14 and 15: the sending schedule and the companies screen.</summary>
+    /// <summary>The sending schedule and the companies screen.</summary>
     public class SettingsTests : Ui
     {
         [Fact]
