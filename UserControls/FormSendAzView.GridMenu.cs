@@ -10,15 +10,12 @@ namespace Solnotia.UserControls
 
         private string convert_JsonResult(object data)
         {
-            string txt_result_azView = "";
-            string txt_result = "";
+            string msg = "";
             // A null reply yields an empty string, with no status line at all.
             if (data != null)
             {
 
-                txt_result_azView = data.ToString();
-
-                dynamic dynObj = JsonConvert.DeserializeObject(txt_result_azView);
+                dynamic dynObj = JsonConvert.DeserializeObject(data.ToString());
 
                 var confirmationReferenceId = dynObj.confirmationReferenceId;
                 var success = dynObj.success;
@@ -27,37 +24,37 @@ namespace Solnotia.UserControls
 
                 // Shown as successful only when the field compares equal to "true"; anything else,
                 // including a missing field (null), reads as failed.
-                txt_result += " وضعیت ارسال:" + ((success == "true") ? "موفق" : "ناموفق");
+                msg += " وضعیت ارسال:" + ((success == "true") ? "موفق" : "ناموفق");
 
-                txt_result += string.Format(" confirmationReferenceId:{0}",confirmationReferenceId);
+                msg += string.Format(" confirmationReferenceId:{0}",confirmationReferenceId);
 
                 // Errors come from the "error" property; when it is absent the whole section is
                 // left out.
                 if (errors != null)
                 {
-                    txt_result += "\n\n ارسال شامل خطا های زیر میباشد : \n";
+                    msg += "\n\n ارسال شامل خطا های زیر میباشد : \n";
                     foreach (var item in errors)
                     {
                         // Each item goes through JSON and back so its code and message can be read
                         // dynamically; a missing one adds empty text.
                         var item_json = JsonConvert.SerializeObject(item);
-                        var product = JsonConvert.DeserializeObject(item_json);
-                        txt_result = txt_result + " کد خطا :" + (string)product.code + "   متن خطا :" + (string)product.message + "   \n";
+                        var entry = JsonConvert.DeserializeObject(item_json);
+                        msg = msg + " کد خطا :" + (string)entry.code + "   متن خطا :" + (string)entry.message + "   \n";
                     }
                 }
 
                 if (warning != null)
                 {
-                    txt_result += "\n\n ارسال شامل هشدار های زیر میباشد : \n";
+                    msg += "\n\n ارسال شامل هشدار های زیر میباشد : \n";
                     foreach (var item in warning)
                     {
                         var item_json = JsonConvert.SerializeObject(item);
-                        var product = JsonConvert.DeserializeObject(item_json);
-                        txt_result = txt_result + " کد هشدار :" + (string)product.code + "   متن هشدار :" + (string)product.message + "   \n";
+                        var entry = JsonConvert.DeserializeObject(item_json);
+                        msg = msg + " کد هشدار :" + (string)entry.code + "   متن هشدار :" + (string)entry.message + "   \n";
                     }
                 }
             }
-            return txt_result;
+            return msg;
         }
 
         private void tsmSave_Click(object sender, EventArgs e)
@@ -86,7 +83,7 @@ namespace Solnotia.UserControls
 
         }
 
-        private void groupBox3_Enter_1(object sender, EventArgs e)
+        private void groupBox3_Enter(object sender, EventArgs e)
         {
 
         }

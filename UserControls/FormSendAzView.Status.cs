@@ -16,15 +16,15 @@ namespace Solnotia.UserControls
         /// Builds the status text from the service reply: the send result and reference id first,
         /// then one line per error and per warning.
         /// </summary>
-        private string JsonResultToMsg(string sres)
+        private string JsonResultToMsg(string sJson)
         {
             string msg = "";
-            dynamic r1 = JsonConvert.DeserializeObject(sres);
-            var ConfirmationReferenceId = r1.confirmationReferenceId;
-            var success = r1.success;
-            var warning = r1.warning;
-            var errors = r1.error;
-            msg += " وضعیت ارسال:" + (success == "true" ? "موفق" : "ناموفق") + $" confirmationReferenceId:{ConfirmationReferenceId}";
+            dynamic reply = JsonConvert.DeserializeObject(sJson);
+            var confirmationReferenceId = reply.confirmationReferenceId;
+            var success = reply.success;
+            var warning = reply.warning;
+            var errors = reply.error;
+            msg += " وضعیت ارسال:" + (success == "true" ? "موفق" : "ناموفق") + $" confirmationReferenceId:{confirmationReferenceId}";
             // A reply with no error key gives null here, so the whole error section is left out.
             if (errors != null)
             {
@@ -32,11 +32,11 @@ namespace Solnotia.UserControls
                 foreach (var e in errors)
                 {
 
-                    var e1 = JsonConvert.SerializeObject(e);
+                    var entryJson = JsonConvert.SerializeObject(e);
                     // Round-tripping through JSON returns a dynamic token, so code and message can
                     // be read by name.
-                    var e2 = JsonConvert.DeserializeObject(e1);
-                    msg += " کد خطا :" + (string)e2.code + "   متن خطا :" + (string)e2.message + "   \n";
+                    var entry = JsonConvert.DeserializeObject(entryJson);
+                    msg += " کد خطا :" + (string)entry.code + "   متن خطا :" + (string)entry.message + "   \n";
                 }
             }
             if (warning != null)
@@ -45,9 +45,9 @@ namespace Solnotia.UserControls
                 foreach (var e in warning)
                 {
 
-                    var e1 = JsonConvert.SerializeObject(e);
-                    var e2 = JsonConvert.DeserializeObject(e1);
-                    msg += " کد هشدار :" + (string)e2.code + "   متن هشدار :" + (string)e2.message + "   \n";
+                    var entryJson = JsonConvert.SerializeObject(e);
+                    var entry = JsonConvert.DeserializeObject(entryJson);
+                    msg += " کد هشدار :" + (string)entry.code + "   متن هشدار :" + (string)entry.message + "   \n";
                 }
             }
 
