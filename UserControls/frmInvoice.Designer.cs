@@ -109,7 +109,7 @@ namespace Solnotia.UserControls
                 if (frm1.dataGridView1.CurrentRow != null)
                 {
                     txtinno.Text = frm1.dataGridView1.CurrentRow.Cells["inno"].Value.ToString();
-                    txtinno_Leave(e, null);
+                    txtinno_Leave(sender, null);
                 }
             }
         }
@@ -131,16 +131,15 @@ namespace Solnotia.UserControls
             DeleteFromtmpTable(s_Temp_inno);
         }
 
-        public void DeleteFromtmpTable(string s_Temp_inno)
+        public void DeleteFromtmpTable(string sTempInno)
         {
             using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(ConnectionString))
             {
                 string sql;
-                sql = @"delete from  tmpbody " + string.Format(
-$@"where HeaderInNo = @HeaderInNo ");
+                sql = @"delete from  tmpbody where HeaderInNo = @HeaderInNo ";
                 using (System.Data.SqlClient.SqlCommand comm = new System.Data.SqlClient.SqlCommand(sql, conn))
                 {
-                    comm.Parameters.AddWithValue("@HeaderInNo", s_Temp_inno ?? "");
+                    comm.Parameters.AddWithValue("@HeaderInNo", sTempInno ?? "");
                     conn.Open();
                     try
                     {
@@ -166,9 +165,9 @@ $@"where HeaderInNo = @HeaderInNo ");
             {
                 if (sender == txtirtaxid)
                 {
-                    string s1 = MyGeneralClass.fn_GetField(sT_V_Header + " inner join tbl_Result on tbl_Result.Taxid  collate Arabic_CI_AS = "+ sT_V_Header +".TaxId  collate Arabic_CI_AS\r\n                         where inqStatus = 'SUCCESS' and tbl_Result.Taxid=N'" + txtirtaxid.Text.Replace("'", "''") + "' ", "inno", "");
-                    string sIrtaxIda = txtirtaxid.Text;
-                    if (s1 == "")
+                    string sRefInno = MyGeneralClass.fn_GetField(sT_V_Header + " inner join tbl_Result on tbl_Result.Taxid  collate Arabic_CI_AS = "+ sT_V_Header +".TaxId  collate Arabic_CI_AS\r\n                         where inqStatus = 'SUCCESS' and tbl_Result.Taxid=N'" + txtirtaxid.Text.Replace("'", "''") + "' ", "inno", "");
+                    string sIrtaxid = txtirtaxid.Text;
+                    if (sRefInno == "")
                     {
                         MessageBox.Show("شناسه مرجع یافت نشد"); return;
                     }
@@ -176,7 +175,7 @@ $@"where HeaderInNo = @HeaderInNo ");
                     {
                         int index = cmbins.SelectedIndex;
 
-                        txtinno.Text = s1;
+                        txtinno.Text = sRefInno;
                         string sReferenceno =txtinno.Text;
                         txtinno_Leave(sender, e);
                         cmbins.SelectedIndex = index;
@@ -202,7 +201,7 @@ $@"where HeaderInNo = @HeaderInNo ");
 
                         txtinno_Leave(sender, e);
                         calc_body_To_Header();
-                        txtirtaxid.Text = sIrtaxIda;
+                        txtirtaxid.Text = sIrtaxid;
 
                     }
                 }

@@ -128,7 +128,7 @@ namespace Solnotia.UserControls
                 }
             }
         }
-        private void UpdateInno_tmpTable(string s_Temp_inno,string News_Temp_inno)
+        private void UpdateInno_tmpTable(string sTempInno, string sOffsetInno)
         {
             SqlConnection cn = new SqlConnection(ConnectionString);
             cn.Open();
@@ -137,8 +137,8 @@ namespace Solnotia.UserControls
                 // Rows holding the offset number (@newInno) are moved back to the temporary number
                 // (@tempInno).
                 SqlCommand cmd = new SqlCommand(@"update tbl_Body set HeaderInNo=@tempInno where HeaderInNo=@newInno", cn);
-                cmd.Parameters.AddWithValue("@tempInno", s_Temp_inno ?? "");
-                cmd.Parameters.AddWithValue("@newInno", News_Temp_inno ?? "");
+                cmd.Parameters.AddWithValue("@tempInno", sTempInno ?? "");
+                cmd.Parameters.AddWithValue("@newInno", sOffsetInno ?? "");
                 cmd.ExecuteNonQuery();
                 cn.Close();
             }
