@@ -127,18 +127,18 @@ namespace Solnotia
                     // "$" marks a money box whose digits carry group separators.
                     if (c.Tag != null && c.Tag.ToString().Contains("$")) sValue = sValue.Replace(",", "");
                 }
-                else if ((c = controls.Find("cmb" + column.ColumnName, true).FirstOrDefault()) is ComboBox cmb)
+                else if (controls.Find("cmb" + column.ColumnName, true).FirstOrDefault() is ComboBox cmb)
                 {
                     string sTag = toString(cmb.Tag);
                     if (sTag.Contains("+I")) sValue = cmb.SelectedIndex.ToString();
                     else if (sTag.Contains("+V") && toString(cmb.SelectedValue) != "") sValue = toString(cmb.SelectedValue);
                     else sValue = cmb.Text;
                 }
-                else if ((c = controls.Find("chb" + column.ColumnName, true).FirstOrDefault()) is CheckBox chb)
+                else if (controls.Find("chb" + column.ColumnName, true).FirstOrDefault() is CheckBox chb)
                 {
                     sValue = chb.Checked ? "1" : "0";
                 }
-                else if ((c = controls.Find("rg" + column.ColumnName, true).FirstOrDefault()) is GroupBox rg)
+                else if (controls.Find("rg" + column.ColumnName, true).FirstOrDefault() is GroupBox rg)
                 {
                     RadioButton rb = rg.Controls.OfType<RadioButton>().FirstOrDefault(n => n.Checked);
                     sValue = rb == null ? "" : toString(rb.AccessibleName);
