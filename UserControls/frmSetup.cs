@@ -222,7 +222,6 @@ ORDER BY sd.database_id";
                     cmd.Parameters.AddWithValue("@dbName", cmbNameDb.Text);
                     try
                     {
-                        cmd.ExecuteNonQuery();
                         using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))
                         {
                             using (DataTable files = new DataTable())
